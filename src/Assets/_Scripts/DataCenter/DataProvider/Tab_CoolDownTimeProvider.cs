@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Shark
+{
+    /// <summary>
+    /// 数据中心:Tab_CoolDownTime。
+    /// </summary>
+    public class Tab_CoolDownTimeProvider : DataInstance<Tab_CoolDownTime>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Shark
+{
+    [MessageAttribute(ECSMsgDef.GC_ClearCopySceneCD_Ret)]
+    [global::ProtoBuf.ProtoContract()]
+    public class GC_ClearCopySceneCD_Ret
+    {
+    }
+}

@@ -1,0 +1,21 @@
+namespace Shark
+{
+    [MessageAttribute(ECSMsgDef.GC_DemountRune_Ret)]
+    [global::ProtoBuf.ProtoContract()]
+    public class GC_DemountRune_Ret
+    {
+        private bool PosHasVal = false;
+        public int _Pos;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = true)]
+        public int Pos
+        {
+            get { return _Pos; }
+            set
+            { _Pos = value; PosHasVal=true; }
+        }
+        public bool PosSpecified
+        {
+            get { int dummy = this.Pos; return PosHasVal; }
+        }
+    }
+}

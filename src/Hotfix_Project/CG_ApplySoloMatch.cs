@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+namespace Shark;
+
+[ProtoContract]
+[Message(868)]
+public class CG_ApplySoloMatch
+{
+}

@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+namespace Shark;
+
+[ProtoContract]
+[Message(859)]
+public class CG_JugleQuestionAct
+{
+}

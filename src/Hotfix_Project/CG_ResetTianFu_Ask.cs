@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+namespace Shark;
+
+[ProtoContract]
+[Message(861)]
+public class CG_ResetTianFu_Ask
+{
+}

@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+namespace Shark;
+
+[ProtoContract]
+[Message(848)]
+public class GC_RechargeGift_Ret
+{
+}

@@ -1,0 +1,10 @@
+using ProtoBuf;
+
+namespace Shark
+{
+	[Message(667)]
+	[ProtoContract]
+	public class GC_LevelRewardRet
+	{
+	}
+}

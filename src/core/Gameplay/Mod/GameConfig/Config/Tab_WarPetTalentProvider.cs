@@ -1,0 +1,6 @@
+namespace Shark
+{
+	public class Tab_WarPetTalentProvider : DataInstance<Tab_WarPetTalent>
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace Shark
+{
+	public class Tab_WingBaseProvider : DataInstance<Tab_WingBase>
+	{
+	}
+}

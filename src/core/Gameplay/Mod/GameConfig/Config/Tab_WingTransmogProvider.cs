@@ -1,0 +1,6 @@
+namespace Shark
+{
+	public class Tab_WingTransmogProvider : DataInstance<Tab_WingTransmog>
+	{
+	}
+}

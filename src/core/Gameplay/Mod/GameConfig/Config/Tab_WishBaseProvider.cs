@@ -1,0 +1,6 @@
+namespace Shark
+{
+	public class Tab_WishBaseProvider : DataInstance<Tab_WishBase>
+	{
+	}
+}

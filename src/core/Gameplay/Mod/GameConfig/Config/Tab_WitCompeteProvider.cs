@@ -1,0 +1,6 @@
+namespace Shark
+{
+	public class Tab_WitCompeteProvider : DataInstance<Tab_WitCompete>
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using ProtoBuf;
+namespace Shark
+{
+	[global::MessageAttribute((ushort)767)]
+	[global::ProtoBuf.ProtoContractAttribute()]
+	public class CG_AddShenShouSelectCount_Ask
+	{
+	}
+}

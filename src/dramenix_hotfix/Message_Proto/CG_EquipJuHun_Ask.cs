@@ -1,0 +1,39 @@
+using System;
+using ProtoBuf;
+
+namespace Shark
+{
+	//装备剧毒//
+
+	[global::MessageAttribute((ushort)748)]
+	[global::ProtoBuf.ProtoContractAttribute()]
+	public class CG_EquipJuHun_Ask
+	{
+		/// <summary>
+		/// 剧毒Guid
+		/// </summary>
+		[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = true)]
+		public long Guid
+		{
+			get
+			{
+				return this._Guid;
+			}
+			set
+			{
+				this._Guid = value;
+				this.GuidHasVal = true;
+			}
+		}
+
+		public bool GuidSpecified
+		{
+			get
+			{
+				return this.GuidHasVal;
+			}
+		}
+		private bool GuidHasVal;
+		public long _Guid;
+	}
+}

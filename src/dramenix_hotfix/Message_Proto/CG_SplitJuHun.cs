@@ -1,0 +1,38 @@
+using System;
+using ProtoBuf;
+
+namespace Shark
+{
+	[global::MessageAttribute((ushort)759)]
+	[global::ProtoBuf.ProtoContractAttribute()]
+	public class CG_SplitJuHun
+	{
+		/// <summary>
+		/// 剧毒Guid
+		/// </summary>
+		[global::ProtoBuf.ProtoMemberAttribute(1, IsRequired = true)]
+		public long Guid
+		{
+			get
+			{
+				return this._Guid;
+			}
+			set
+			{
+				this._Guid = value;
+				this.GuidHasVal = true;
+			}
+		}
+
+
+		public bool GuidSpecified
+		{
+			get
+			{
+				return this.GuidHasVal;
+			}
+		}
+		private bool GuidHasVal;
+		public long _Guid;
+	}
+}

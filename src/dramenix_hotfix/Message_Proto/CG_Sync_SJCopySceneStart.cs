@@ -1,0 +1,9 @@
+using ProtoBuf;
+namespace Shark
+{
+	[global::MessageAttribute((ushort)782)]
+	[global::ProtoBuf.ProtoContractAttribute()]
+	public class CG_Sync_SJCopySceneStart
+	{
+	}
+}

@@ -1,0 +1,10 @@
+using ProtoBuf;
+
+namespace Shark
+{
+    [Message(560)]
+    [ProtoContract]
+    public class CG_RequestEnterGuildBattleScene
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using ProtoBuf;
+
+namespace Shark
+{
+    [Message(558)]
+    [ProtoContract]
+    public class CG_RequestGuildBattleInfo
+    {
+    }
+}
