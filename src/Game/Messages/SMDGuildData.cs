@@ -1,0 +1,7 @@
+namespace Shark
+{
+    [global::ProtoBuf.ProtoContract()]
+    public class SMDGuildData
+    {
+    }
+}
