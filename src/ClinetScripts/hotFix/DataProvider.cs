@@ -9,7 +9,6 @@ namespace Shark
     public partial class DataProvider
     {
         public delegate void ReadFinishDelegate();
-        private ReadFinishDelegate readFinishDelegate;
 
         IEnumerator LoadOnlyClientData()
         {

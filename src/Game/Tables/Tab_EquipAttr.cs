@@ -1,0 +1,47 @@
+namespace Shark
+{
+    // Tab_EquipAttr
+    public class Tab_EquipAttr : IDataUnit
+    {
+        private int m_Id;
+        private int m_Component;
+        private int m_ModelId;
+        private bool mIsInit;
+        private string dataRow = string.Empty;
+
+        public int Id { get { return m_Id; } set { m_Id = value; } }
+        public int Component { get { if (!mIsInit) Init(); return m_Component; } }
+        public int ModelId { get { if (!mIsInit) Init(); return m_ModelId; } }
+
+        public void Load(string dataRow)
+        {
+            if (DataProvider.IsDelayLoad)
+            {
+                this.dataRow = dataRow;
+                m_Id = int.Parse(dataRow.Substring(0, dataRow.IndexOf('\t')));
+                return;
+            }
+            string[] fields = dataRow.Split('\t');
+            m_Id = int.Parse(fields[0]);
+            Parse(fields);
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            Parse(dataRow.Split('\t'));
+            dataRow = string.Empty;
+        }
+
+        private void Parse(string[] fields)
+        {
+            m_Component = int.Parse(fields[1]);
+            m_ModelId = int.Parse(fields[2]);
+            mIsInit = true;
+        }
+    }
+}

@@ -1,0 +1,44 @@
+namespace Shark
+{
+    // Tab_JuLingCSbase
+    public class Tab_JuLingCSbase : IDataUnit
+    {
+        private int m_Id;
+        private string m_RankDesc;
+        private bool mIsInit;
+        private string dataRow = string.Empty;
+
+        public int Id { get { return m_Id; } set { m_Id = value; } }
+        public string RankDesc { get { if (!mIsInit) Init(); return m_RankDesc; } }
+
+        public void Load(string dataRow)
+        {
+            if (DataProvider.IsDelayLoad)
+            {
+                this.dataRow = dataRow;
+                m_Id = int.Parse(dataRow.Substring(0, dataRow.IndexOf('\t')));
+                return;
+            }
+            string[] fields = dataRow.Split('\t');
+            m_Id = int.Parse(fields[0]);
+            Parse(fields);
+        }
+
+        public int GetId()
+        {
+            return m_Id;
+        }
+
+        private void Init()
+        {
+            Parse(dataRow.Split('\t'));
+            dataRow = string.Empty;
+        }
+
+        private void Parse(string[] fields)
+        {
+            m_RankDesc = fields[1];
+            mIsInit = true;
+        }
+    }
+}

@@ -1,0 +1,47 @@
+namespace Shark
+{
+    // Tab_ZheKouShangDian
+    public class Tab_ZheKouShangDian : IDataUnit
+    {
+        private int m_ID;
+        private int m_KaiFuPaiHangId;
+        private int m_MaxCount;
+        private bool mIsInit;
+        private string dataRow = string.Empty;
+
+        public int ID { get { return m_ID; } set { m_ID = value; } }
+        public int KaiFuPaiHangId { get { if (!mIsInit) Init(); return m_KaiFuPaiHangId; } }
+        public int MaxCount { get { if (!mIsInit) Init(); return m_MaxCount; } }
+
+        public void Load(string dataRow)
+        {
+            if (DataProvider.IsDelayLoad)
+            {
+                this.dataRow = dataRow;
+                m_ID = int.Parse(dataRow.Substring(0, dataRow.IndexOf('\t')));
+                return;
+            }
+            string[] fields = dataRow.Split('\t');
+            m_ID = int.Parse(fields[0]);
+            Parse(fields);
+        }
+
+        public int GetId()
+        {
+            return m_ID;
+        }
+
+        private void Init()
+        {
+            Parse(dataRow.Split('\t'));
+            dataRow = string.Empty;
+        }
+
+        private void Parse(string[] fields)
+        {
+            m_KaiFuPaiHangId = int.Parse(fields[1]);
+            m_MaxCount = int.Parse(fields[2]);
+            mIsInit = true;
+        }
+    }
+}
