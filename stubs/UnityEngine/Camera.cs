@@ -14,6 +14,9 @@ namespace UnityEngine
         public float nearClipPlane { get; set; } = 0.3f;
         public float farClipPlane { get; set; } = 1000f;
         public Color backgroundColor { get; set; } = Color.black;
+        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
+        public bool allowHDR { get; set; } = true;
+        public bool allowMSAA { get; set; } = true;
 
         public static Camera main
         {
@@ -42,4 +45,6 @@ namespace UnityEngine
             return new Vector3((l.x / (2f * half * Screen.width / Screen.height) + 0.5f) * Screen.width, (l.y / (2f * half) + 0.5f) * Screen.height, l.z);
         }
     }
+
+    public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
 }

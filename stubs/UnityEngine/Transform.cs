@@ -44,6 +44,14 @@ namespace UnityEngine
         }
         static float Div(float a, float b) { return b == 0f ? 0f : a / b; }
 
+        // Rotates by Euler angles (degrees), around the object's own axes or the world's.
+        public void Rotate(Vector3 eulers, Space relativeTo = Space.Self)
+        {
+            Quaternion q = Quaternion.Euler(eulers);
+            if (relativeTo == Space.Self) localRotation = localRotation * q;
+            else rotation = q * rotation;
+        }
+
         public void SetParent(Transform p) { SetParent(p, true); }
         public void SetParent(Transform p, bool worldPositionStays)
         {
@@ -148,4 +156,6 @@ namespace UnityEngine
             return default(T);
         }
     }
+
+    public enum Space { World = 0, Self = 1 }
 }

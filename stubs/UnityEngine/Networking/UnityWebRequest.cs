@@ -1,8 +1,8 @@
-// Stand-in for UnityEngine.Networking.UnityWebRequest (Unity engine): GET of a file:// URL or an http URL on this machine, through the framework's File and HttpClient.
+// Stand-in for UnityEngine.Networking.UnityWebRequest (Unity engine): GET of a file:// URL or an http URL on this machine, through the framework's File and HttpClient; other hosts are not reachable.
 using System;
 using System.IO;
 using System.Net.Http;
-using System.Threading.Tasks;
+using System.Threading;
 
 namespace UnityEngine.Networking
 {
@@ -12,7 +12,7 @@ namespace UnityEngine.Networking
 
         public enum Result { InProgress = 0, Success = 1, ConnectionError = 2, ProtocolError = 3, DataProcessingError = 4 }
 
-        volatile bool m_Done;
+        bool m_Done;
 
         public UnityWebRequest(string url) { this.url = url; downloadHandler = new DownloadHandlerBuffer(); }
 
@@ -29,20 +29,18 @@ namespace UnityEngine.Networking
 
         public static UnityWebRequest Get(string uri) { return new UnityWebRequest(uri); }
 
+        // The request is answered at once (a local file or this machine), so a run is the same each time; the waiting coroutine goes on next frame.
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
             var op = new UnityWebRequestAsyncOperation(this);
-            Task.Run(async () =>
-            {
-                try { await Fetch(); }
-                catch (Exception e) { Fail(Result.ConnectionError, e.Message); }
-                m_Done = true;
-                op.MarkDone();
-            });
+            try { Fetch(); }
+            catch (Exception e) { Fail(Result.ConnectionError, e.Message); }
+            m_Done = true;
+            op.MarkDone();
             return op;
         }
 
-        async Task Fetch()
+        void Fetch()
         {
             Uri uri;
             if (!Uri.TryCreate(url, UriKind.Absolute, out uri)) uri = new Uri(Path.GetFullPath(url));
@@ -50,7 +48,7 @@ namespace UnityEngine.Networking
             {
                 string p = uri.LocalPath;
                 if (!File.Exists(p)) { Fail(Result.ConnectionError, "Cannot connect to destination host"); return; }
-                downloadHandler.SetData(await File.ReadAllBytesAsync(p));
+                downloadHandler.SetData(File.ReadAllBytes(p));
                 responseCode = 200;
                 result = Result.Success;
                 return;
@@ -60,11 +58,13 @@ namespace UnityEngine.Networking
                 Fail(Result.ConnectionError, "Cannot resolve destination host");   // only this machine is reachable here
                 return;
             }
-            using (var cts = new System.Threading.CancellationTokenSource(timeout > 0 ? timeout * 1000 : 30000))
-            using (HttpResponseMessage resp = await s_Http.GetAsync(uri, cts.Token))
+            using (var cts = new CancellationTokenSource(timeout > 0 ? timeout * 1000 : 30000))
+            using (HttpResponseMessage resp = s_Http.Send(new HttpRequestMessage(HttpMethod.Get, uri), cts.Token))
+            using (var body = new MemoryStream())
             {
+                resp.Content.ReadAsStream(cts.Token).CopyTo(body);
                 responseCode = (long)resp.StatusCode;
-                downloadHandler.SetData(await resp.Content.ReadAsByteArrayAsync());
+                downloadHandler.SetData(body.ToArray());
                 if (resp.IsSuccessStatusCode) result = Result.Success;
                 else Fail(Result.ProtocolError, "HTTP/1.1 " + responseCode + " " + resp.ReasonPhrase);
             }
