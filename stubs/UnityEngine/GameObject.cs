@@ -105,11 +105,11 @@ namespace UnityEngine
             foreach (Component c in m_Components) if (c is T t && !c.m_Destroyed) r.Add(t);
             return r.ToArray();
         }
-        public T GetComponentInChildren<T>() { return m_Transform.GetComponentInChildren<T>(false); }
-        public T GetComponentInChildren<T>(bool includeInactive) { return m_Transform.GetComponentInChildren<T>(includeInactive); }
-        public T[] GetComponentsInChildren<T>() { return m_Transform.GetComponentsInChildren<T>(false); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_Transform.GetComponentsInChildren<T>(includeInactive); }
-        public T GetComponentInParent<T>() { return m_Transform.GetComponentInParent<T>(); }
+        public T GetComponentInChildren<T>() { return m_Transform.ComponentInChildren<T>(false); }
+        public T GetComponentInChildren<T>(bool includeInactive) { return m_Transform.ComponentInChildren<T>(includeInactive); }
+        public T[] GetComponentsInChildren<T>() { return m_Transform.ComponentsInChildren<T>(false); }
+        public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_Transform.ComponentsInChildren<T>(includeInactive); }
+        public T GetComponentInParent<T>() { return m_Transform.ComponentInParent<T>(); }
 
         public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
@@ -161,7 +161,6 @@ namespace UnityEngine
         internal override void DestroyNow()
         {
             if (m_Destroyed) return;
-            bool wasActive = activeInHierarchy;
             var list = new List<MonoBehaviour>();
             m_Transform.CollectComponents(list, true);
             foreach (MonoBehaviour b in list) b.OnDestroyed();

@@ -16,7 +16,6 @@ namespace UnityEngine
         internal bool m_Destroyed;
 
         public virtual string name { get { return m_Name; } set { m_Name = value ?? ""; } }
-        public HideFlags hideFlags { get; set; }
         public int GetInstanceID() { return m_InstanceId; }
         public override string ToString() { return m_Destroyed ? "null" : name + " (" + GetType().Name + ")"; }
 

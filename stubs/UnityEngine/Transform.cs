@@ -116,7 +116,7 @@ namespace UnityEngine
 
         public IEnumerator GetEnumerator() { return m_Children.ToArray().GetEnumerator(); }
 
-        internal T GetComponentInChildren<T>(bool includeInactive)
+        internal T ComponentInChildren<T>(bool includeInactive)
         {
             if (!includeInactive && !gameObject.activeInHierarchy && !gameObject.m_IsAsset) return default(T);
             T own = gameObject.GetComponent<T>();
@@ -124,13 +124,13 @@ namespace UnityEngine
             foreach (Transform c in m_Children)
             {
                 if (!includeInactive && !c.gameObject.m_ActiveSelf) continue;
-                T r = c.GetComponentInChildren<T>(includeInactive);
+                T r = c.ComponentInChildren<T>(includeInactive);
                 if (r != null) return r;
             }
             return default(T);
         }
 
-        internal T[] GetComponentsInChildren<T>(bool includeInactive)
+        internal T[] ComponentsInChildren<T>(bool includeInactive)
         {
             var l = new List<T>();
             Collect(l, includeInactive);
@@ -146,7 +146,7 @@ namespace UnityEngine
             foreach (Transform ch in m_Children.ToArray()) ch.Collect(into, includeInactive);
         }
 
-        internal T GetComponentInParent<T>()
+        internal T ComponentInParent<T>()
         {
             for (Transform t = this; t != null; t = t.m_Parent)
             {
