@@ -4,8 +4,8 @@ using UnityEngine;
 public static class NGUITools
 {
     // Clones the prefab under the parent, at the parent's origin, on the parent's layer; the clone keeps the prefab's name.
-    // 'undo' is the editor's undo registration and does nothing in the player.
-    public static GameObject AddChild(GameObject parent, GameObject prefab, bool undo = true)
+    // 'isRefreshUI' asks the panels to rebuild their draw calls; nothing is drawn here.
+    public static GameObject AddChild(GameObject parent, GameObject prefab, bool isRefreshUI = true)
     {
         GameObject go = prefab != null ? Object.Instantiate(prefab) : new GameObject("GameObject");
         if (prefab != null) go.name = prefab.name;

@@ -11,6 +11,17 @@ namespace UnityEngine
         internal readonly List<Component> m_Components = new List<Component>();
         internal bool m_ActiveSelf = true;
         internal bool m_IsAsset;   // a loaded prefab: never active in the scene, only cloned
+        internal bool m_IsBlank;   // a placeholder for art that no file provides (Resources)
+
+        // Part of a placeholder: the blank answers each child path and engine or NGUI widget asked of it with a blank one.
+        internal bool IsBlank
+        {
+            get
+            {
+                for (Transform t = m_Transform; t != null; t = t.m_Parent) if (t.gameObject.m_IsBlank) return true;
+                return false;
+            }
+        }
         readonly Transform m_Transform;
 
         public GameObject() : this("New Game Object") { }
@@ -87,12 +98,19 @@ namespace UnityEngine
         public T GetComponent<T>()
         {
             foreach (Component c in m_Components) if (c is T t && !c.m_Destroyed) return t;
-            return default(T);
+            return (T)(object)BlankWidget(typeof(T));
         }
         public Component GetComponent(Type type)
         {
             foreach (Component c in m_Components) if (type.IsInstanceOfType(c) && !c.m_Destroyed) return c;
-            return null;
+            return BlankWidget(type);
+        }
+
+        // On a placeholder, an engine or NGUI widget that is not there is added blank.
+        Component BlankWidget(Type type)
+        {
+            if (!IsBlank || type.IsAbstract || type.Assembly != typeof(GameObject).Assembly || !typeof(Component).IsAssignableFrom(type)) return null;
+            return AddComponent(type);
         }
         public Component GetComponent(string type)
         {

@@ -106,6 +106,7 @@ namespace UnityEngine
         {
             var go = new GameObject(src.name) { layer = src.layer, tag = src.tag };
             go.m_ActiveSelf = src.activeSelf;
+            go.m_IsBlank = src.m_IsBlank;
             map[src] = go;
             Transform st = src.transform, dt = go.transform;
             map[st] = dt;

@@ -50,14 +50,14 @@ namespace UnityEngine
             }
             if (type == typeof(GameObject) || type == typeof(Object))
             {
-                var go = new GameObject(name);
+                var go = new GameObject(name) { m_IsBlank = true };
                 go.MakeAsset();
                 placeholderCreated?.Invoke(path, go);
                 return go;
             }
             if (typeof(Component).IsAssignableFrom(type))
             {
-                var go = new GameObject(name);
+                var go = new GameObject(name) { m_IsBlank = true };
                 go.MakeAsset();
                 Component c = go.AddComponent(type);
                 placeholderCreated?.Invoke(path, go);

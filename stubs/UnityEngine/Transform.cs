@@ -81,6 +81,7 @@ namespace UnityEngine
 
         public Transform GetChild(int index)
         {
+            while (index >= m_Children.Count && index >= 0 && gameObject.IsBlank) new GameObject("Child" + m_Children.Count).transform.SetParent(this, false);
             if (index < 0 || index >= m_Children.Count) throw new UnityException("Transform child out of bounds");
             return m_Children[index];
         }
@@ -94,6 +95,11 @@ namespace UnityEngine
                 if (part.Length == 0) continue;
                 Transform next = null;
                 foreach (Transform c in t.m_Children) if (c.gameObject.name == part) { next = c; break; }
+                if (next == null && gameObject.IsBlank)
+                {
+                    next = new GameObject(part).transform;
+                    next.SetParent(t, false);
+                }
                 if (next == null) return null;
                 t = next;
             }

@@ -10,6 +10,11 @@ public static class LogModule
         Console.WriteLine(log);
     }
 
+    public static void DebugLog(object log)
+    {
+        DebugLog(log == null ? "null" : log.ToString());
+    }
+
     public static void WarningLog(string log)
     {
         Console.WriteLine("[Warning] " + log);

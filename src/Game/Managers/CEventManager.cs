@@ -47,6 +47,29 @@ public class CEventManager
         foreach (Delegate d in Listeners(eventType)) Invoke<Action>(eventType, d, a => a());
     }
 
+    /// <summary>Fires with an untyped argument (null for none): no-argument listeners are called without it, one-argument listeners that take it with it.</summary>
+    public void FireEvent(EEventType eventType, object arg)
+    {
+        foreach (Delegate d in Listeners(eventType))
+        {
+            Action action = d as Action;
+            if (action != null)
+            {
+                action();
+                continue;
+            }
+            System.Reflection.ParameterInfo[] ps = d.GetType().GetMethod("Invoke").GetParameters();
+            if (ps.Length == 1 && (arg == null ? !ps[0].ParameterType.IsValueType : ps[0].ParameterType.IsInstanceOfType(arg)))
+            {
+                d.DynamicInvoke(arg);
+            }
+            else
+            {
+                LogModule.ErrorLog("CEventManager: " + eventType + " fired with other arguments than its listener " + d.Method.Name + " takes");
+            }
+        }
+    }
+
     public void FireEvent<T>(EEventType eventType, T arg)
     {
         foreach (Delegate d in Listeners(eventType)) Invoke<Action<T>>(eventType, d, a => a(arg));

@@ -4,7 +4,7 @@ using System;
 /// Gives a protocol message class its id on the wire.
 /// </summary>
 [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
-public class MessageAttribute : Attribute
+public class MessageAttribute : System.Attribute
 {
     public ushort Id { get; private set; }
 

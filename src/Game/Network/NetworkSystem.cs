@@ -14,6 +14,7 @@ namespace Shark
     public class NetworkSystem
     {
         public const int PingInterval = 5000;
+        public const int ConnectInterval = 5000;
 
         public static readonly NetworkSystem Instance = new NetworkSystem();
 
@@ -25,6 +26,7 @@ namespace Shark
         private Thread m_ReadThread;
         private volatile bool m_Lost;
         private long m_LastPingTime;
+        private long m_LastConnectTime = -ConnectInterval;
 
         public bool CanProcessMsg { get; set; }
 
@@ -70,6 +72,26 @@ namespace Shark
             LogModule.DebugLog("NetworkSystem: connected to " + ip + ":" + port);
         }
 
+        /// <summary>Connects, at most every ConnectInterval, to the first game server of the server list once it is loaded.</summary>
+        private void ConnectServer()
+        {
+            long now = ServerTimeHelper.LocalTime;
+            List<Tab_fwqlist> servers = DataInstance<Tab_fwqlist>.Instance.ListData;
+            if (servers.Count == 0 || now - m_LastConnectTime < ConnectInterval)
+            {
+                return;
+            }
+            m_LastConnectTime = now;
+            try
+            {
+                Connect(servers[0].IP, servers[0].Port);
+            }
+            catch (SocketException e)
+            {
+                LogModule.WarningLog("NetworkSystem: no game server at " + servers[0].IP + ":" + servers[0].Port + ": " + e.Message);
+            }
+        }
+
         public void SendMessage(object msg)
         {
             if (!IsConnected)
@@ -109,6 +131,7 @@ namespace Shark
         {
             if (m_Client == null)
             {
+                ConnectServer();
                 return;
             }
             if (m_Lost && m_Received.IsEmpty)

@@ -4,14 +4,14 @@ namespace Shark
     public class Tab_CopySceneTower : IDataUnit
     {
         private int m_Id;
-        private int m_Name;
-        private int m_RankTowerName;
+        private string m_Name;
+        private string m_RankTowerName;
         private bool mIsInit;
         private string dataRow = string.Empty;
 
         public int Id { get { return m_Id; } set { m_Id = value; } }
-        public int Name { get { if (!mIsInit) Init(); return m_Name; } }
-        public int RankTowerName { get { if (!mIsInit) Init(); return m_RankTowerName; } }
+        public string Name { get { if (!mIsInit) Init(); return m_Name; } }
+        public string RankTowerName { get { if (!mIsInit) Init(); return m_RankTowerName; } }
 
         public void Load(string dataRow)
         {
@@ -39,8 +39,8 @@ namespace Shark
 
         private void Parse(string[] fields)
         {
-            m_Name = int.Parse(fields[1]);
-            m_RankTowerName = int.Parse(fields[2]);
+            m_Name = fields[1];
+            m_RankTowerName = fields[2];
             mIsInit = true;
         }
     }

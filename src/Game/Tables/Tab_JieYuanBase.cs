@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Shark
 {
     // Tab_JieYuanBase
@@ -8,6 +10,9 @@ namespace Shark
         private int m_Decompose;
         private string m_Name;
         private int m_Quality;
+        private List<int> m_AttrIdList;
+        private List<int> m_AttrValueList;
+        private int m_SuitId;
         private bool mIsInit;
         private string dataRow = string.Empty;
 
@@ -16,6 +21,9 @@ namespace Shark
         public int Decompose { get { if (!mIsInit) Init(); return m_Decompose; } }
         public string Name { get { if (!mIsInit) Init(); return m_Name; } }
         public int Quality { get { if (!mIsInit) Init(); return m_Quality; } }
+        public List<int> AttrIdList { get { if (!mIsInit) Init(); return m_AttrIdList; } }
+        public List<int> AttrValueList { get { if (!mIsInit) Init(); return m_AttrValueList; } }
+        public int SuitId { get { if (!mIsInit) Init(); return m_SuitId; } }
 
         public void Load(string dataRow)
         {
@@ -47,6 +55,9 @@ namespace Shark
             m_Decompose = int.Parse(fields[2]);
             m_Name = fields[3];
             m_Quality = int.Parse(fields[4]);
+            m_AttrIdList = TabColumn.List<int>(fields[5], s => int.Parse(s));
+            m_AttrValueList = TabColumn.List<int>(fields[6], s => int.Parse(s));
+            m_SuitId = int.Parse(fields[7]);
             mIsInit = true;
         }
     }

@@ -10,6 +10,8 @@ namespace Shark
         private float m_PosY;
         private float m_PosZ;
         private int m_Scene;
+        private string m_Name;
+        private int m_GuaJiPMDefence;
         private bool mIsInit;
         private string dataRow = string.Empty;
 
@@ -18,6 +20,8 @@ namespace Shark
         public float PosY { get { if (!mIsInit) Init(); return m_PosY; } }
         public float PosZ { get { if (!mIsInit) Init(); return m_PosZ; } }
         public int Scene { get { if (!mIsInit) Init(); return m_Scene; } }
+        public string Name { get { if (!mIsInit) Init(); return m_Name; } }
+        public int GuaJiPMDefence { get { if (!mIsInit) Init(); return m_GuaJiPMDefence; } }
 
         public void Load(string dataRow)
         {
@@ -49,6 +53,8 @@ namespace Shark
             m_PosY = float.Parse(fields[2], CultureInfo.InvariantCulture);
             m_PosZ = float.Parse(fields[3], CultureInfo.InvariantCulture);
             m_Scene = int.Parse(fields[4]);
+            m_Name = fields[5];
+            m_GuaJiPMDefence = int.Parse(fields[6]);
             mIsInit = true;
         }
     }

@@ -11,6 +11,7 @@ namespace Shark
         private int m_ShaderParamID;
         private int m_Type;
         private int m_WaitMoment;
+        private string m_Name;
         private bool mIsInit;
         private string dataRow = string.Empty;
 
@@ -22,6 +23,7 @@ namespace Shark
         public int ShaderParamID { get { if (!mIsInit) Init(); return m_ShaderParamID; } }
         public int Type { get { if (!mIsInit) Init(); return m_Type; } }
         public int WaitMoment { get { if (!mIsInit) Init(); return m_WaitMoment; } }
+        public string Name { get { if (!mIsInit) Init(); return m_Name; } }
 
         public void Load(string dataRow)
         {
@@ -56,6 +58,7 @@ namespace Shark
             m_ShaderParamID = int.Parse(fields[5]);
             m_Type = int.Parse(fields[6]);
             m_WaitMoment = int.Parse(fields[7]);
+            m_Name = fields[8];
             mIsInit = true;
         }
     }

@@ -9,6 +9,8 @@ namespace Shark
         private int m_ItemID;
         private int m_LimitValue;
         private int m_RefType;
+        private int m_MoneyType;
+        private int m_Price;
         private bool mIsInit;
         private string dataRow = string.Empty;
 
@@ -18,6 +20,8 @@ namespace Shark
         public int ItemID { get { if (!mIsInit) Init(); return m_ItemID; } }
         public int LimitValue { get { if (!mIsInit) Init(); return m_LimitValue; } }
         public int RefType { get { if (!mIsInit) Init(); return m_RefType; } }
+        public int MoneyType { get { if (!mIsInit) Init(); return m_MoneyType; } }
+        public int Price { get { if (!mIsInit) Init(); return m_Price; } }
 
         public void Load(string dataRow)
         {
@@ -50,6 +54,9 @@ namespace Shark
             m_ItemID = int.Parse(fields[3]);
             m_LimitValue = int.Parse(fields[4]);
             m_RefType = int.Parse(fields[5]);
+            // the price columns are absent from rows of shops that the server prices
+            m_MoneyType = fields.Length > 6 ? int.Parse(fields[6]) : -1;
+            m_Price = fields.Length > 7 ? int.Parse(fields[7]) : -1;
             mIsInit = true;
         }
     }

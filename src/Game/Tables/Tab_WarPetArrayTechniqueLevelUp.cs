@@ -8,6 +8,7 @@ namespace Shark
         private int m_UnLockItemNum;
         private int m_UnLockItemNumSec;
         private int m_UnLockItemSec;
+        private int m_PetExp;
         private bool mIsInit;
         private string dataRow = string.Empty;
 
@@ -16,6 +17,7 @@ namespace Shark
         public int UnLockItemNum { get { if (!mIsInit) Init(); return m_UnLockItemNum; } }
         public int UnLockItemNumSec { get { if (!mIsInit) Init(); return m_UnLockItemNumSec; } }
         public int UnLockItemSec { get { if (!mIsInit) Init(); return m_UnLockItemSec; } }
+        public int PetExp { get { if (!mIsInit) Init(); return m_PetExp; } }
 
         public void Load(string dataRow)
         {
@@ -47,6 +49,7 @@ namespace Shark
             m_UnLockItemNum = int.Parse(fields[2]);
             m_UnLockItemNumSec = int.Parse(fields[3]);
             m_UnLockItemSec = int.Parse(fields[4]);
+            m_PetExp = int.Parse(fields[5]);
             mIsInit = true;
         }
     }

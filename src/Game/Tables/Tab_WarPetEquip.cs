@@ -11,6 +11,7 @@ namespace Shark
         private int m_Component;
         private int m_MaxStar;
         private int m_Quality;
+        private string m_Name;
         private bool mIsInit;
         private string dataRow = string.Empty;
 
@@ -20,6 +21,7 @@ namespace Shark
         public int Component { get { if (!mIsInit) Init(); return m_Component; } }
         public int MaxStar { get { if (!mIsInit) Init(); return m_MaxStar; } }
         public int Quality { get { if (!mIsInit) Init(); return m_Quality; } }
+        public string Name { get { if (!mIsInit) Init(); return m_Name; } }
 
         public void Load(string dataRow)
         {
@@ -52,6 +54,7 @@ namespace Shark
             m_Component = int.Parse(fields[3]);
             m_MaxStar = int.Parse(fields[4]);
             m_Quality = int.Parse(fields[5]);
+            m_Name = fields[6];
             mIsInit = true;
         }
     }

@@ -175,7 +175,7 @@ public class LingBaoQiLing : ComponentBase
 
     private void SetCombatPower(int nId)
     {
-        int qiLingCombatPower = LingBaoData.GetQiLingCombatPower(nId);
+        long qiLingCombatPower = LingBaoData.GetQiLingCombatPower(nId, true);
         m_combatShow.SetCombat(qiLingCombatPower, bPlaySound: false, bPlayTween: true);
     }
 

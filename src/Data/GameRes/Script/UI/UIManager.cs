@@ -522,7 +522,7 @@ public class UIManager
         m_dicUILogic_ex.Add("NewIapGiftPanel", typeof(SDirPurchaseLogic));
         m_dicUILogic_ex.Add("ReviewPanel", typeof(ReviewLogic));
         m_dicUILogic_ex.Add("KaiFuBoardPanel", typeof(KaiFuBoardLogic));
-        m_dicUILogic_ex.Add("ConfirmPay", typeof(KaiFuBoardLogic));
+        m_dicUILogic_ex.Add("ConfirmPay", typeof(ConfirmPayLogic));
         m_dicUILogic_ex.Add("SpActivityUI", typeof(SpActivityUI));
         m_dicUILogic_ex.Add("SpGiftSelectPanel", typeof(SpSelectGiftTipUI));
         m_dicUILogic_ex.Add("ShenYuKuaFuRechargeUI", typeof(ShenYuKuaFuRechargeLogic));

@@ -1311,7 +1311,7 @@ public partial class WingPanel : ComponentBase
 
             UIEventListener.Get(wtItem.m_itemCtrl.gameObject).onClick = WingTabClickSound;
 
-            UIManager.SetItemIcon(wtItem.m_itemCtrl.m_ItemIcon, wtm.IconPath);
+            UIManager.SetItemIcon(wtItem.m_itemCtrl.m_ItemIcon, wtm.IconPath, null);
 
             Tab_WingBase vWingBase = DataInstance<Tab_WingBase>.Instance.GetDataById(wtm.UnlockID);
 

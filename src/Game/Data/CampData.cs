@@ -1,0 +1,4 @@
+/// <summary>One camp of the ShenYu battlefield.</summary>
+public class CampData
+{
+}

@@ -1,0 +1,8 @@
+namespace Shark
+{
+    /// <summary>Kind of a mission.</summary>
+    public enum EMission_Type
+    {
+        Mission_Main = 1,
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using Games.LogicObj;
+using Shark;
+using UnityEngine;
+
+/// <summary>The main player entering the world: makes its object when there is none and fills its attributes.</summary>
+public class GC_SyncMainPlayerHandler
+{
+    public static void Execute(object msg)
+    {
+        GC_SyncMainPlayer data = msg as GC_SyncMainPlayer;
+        if (data == null)
+        {
+            return;
+        }
+        Obj_MainPlayer player = Singleton<ObjManager>.Instance.MainPlayer;
+        if (player == null)
+        {
+            player = ComponentFactory.Inst.CheckAndCreateComponent<Obj_MainPlayer>(new GameObject("MainPlayer"));
+            Singleton<ObjManager>.Instance.MainPlayer = player;
+        }
+        player.GUID = data.Guid;
+        player.MenPai = data.MenPai;
+        player.BaseAttr.RoleName = data.RoleName;
+        player.BaseAttr.Level = data.Level;
+
+        PlayerData pool = GameManager.gameManager.PlayerDataPool;
+        pool.MainPlayerBaseAttr.RoleName = data.RoleName;
+        pool.MainPlayerBaseAttr.Level = data.Level;
+        pool.AttrData.Level = data.Level;
+        pool.AttrData.MenPai = data.MenPai;
+        pool.AttrData.Sex = data.Sex;
+        pool.AttrData.CombatValue = data.CombatValue;
+        pool.VipLvl = data.VipLvl;
+        if (data.ServerIdSpecified)
+        {
+            GameManager.gameManager.LoginInfo.AccData.m_nServerId = data.ServerId;
+        }
+        PlayerPreferenceData.CurGuid = data.Guid;
+        PlayerPreferenceData.RoleName = data.RoleName;
+        PlayerPreferenceData.LastLevel = data.Level;
+        CEventManager.Instance.FireEvent(EEventType.Event_UpdateMainPlayerLevel);
+    }
+}

@@ -1,0 +1,28 @@
+namespace Shark
+{
+    /// <summary>The star level of an owned appearance wing.</summary>
+    [global::ProtoBuf.ProtoContract()]
+    [Message(2407)]
+    public class GC_WingStarLevel
+    {
+        private bool IdHasVal = false;
+        public int _Id;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = true)]
+        public int Id
+        {
+            get { return _Id; }
+            set { _Id = value; IdHasVal = true; }
+        }
+        public bool IdSpecified { get { return IdHasVal; } }
+
+        private bool StarLevelHasVal = false;
+        public int _StarLevel;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = true)]
+        public int StarLevel
+        {
+            get { return _StarLevel; }
+            set { _StarLevel = value; StarLevelHasVal = true; }
+        }
+        public bool StarLevelSpecified { get { return StarLevelHasVal; } }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Shark
+{
+    /// <summary>The final face-kneading result of a role.</summary>
+    [global::ProtoBuf.ProtoContract()]
+    public class SMDKneadFaceFinalData
+    {
+    }
+}

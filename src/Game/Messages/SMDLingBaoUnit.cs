@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+
+namespace Shark
+{
+    /// <summary>One unlocked lingbao: its id (Tab_LingBaoBase), level and QiLing attributes.</summary>
+    [global::ProtoBuf.ProtoContract()]
+    public class SMDLingBaoUnit
+    {
+        private bool IdHasVal = false;
+        public int _Id;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = true)]
+        public int Id
+        {
+            get { return _Id; }
+            set { _Id = value; IdHasVal = true; }
+        }
+        public bool IdSpecified { get { return IdHasVal; } }
+
+        private bool LevelHasVal = false;
+        public int _Level;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = true)]
+        public int Level
+        {
+            get { return _Level; }
+            set { _Level = value; LevelHasVal = true; }
+        }
+        public bool LevelSpecified { get { return LevelHasVal; } }
+
+        private readonly List<SMDLingBaoAttr> _AttrList = new List<SMDLingBaoAttr>();
+        [global::ProtoBuf.ProtoMember(3, TypeName = "Shark.SMDLingBaoAttr")]
+        public List<SMDLingBaoAttr> AttrList
+        {
+            get { return _AttrList; }
+        }
+    }
+}

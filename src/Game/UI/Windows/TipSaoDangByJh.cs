@@ -1,0 +1,4 @@
+// Window class registered by UIManager; its own logic is not part of this hotfix.
+public class TipSaoDangByJh : ComponentBase
+{
+}

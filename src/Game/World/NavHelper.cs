@@ -1,0 +1,6 @@
+/// <summary>
+/// Path finding over the scene's navigation mesh.
+/// </summary>
+public class NavHelper
+{
+}

@@ -1,0 +1,9 @@
+namespace Games.LogicObj
+{
+    /// <summary>
+    /// A MaiDian star soul shown beside its player.
+    /// </summary>
+    public class Obj_MaiDianStarSoul : Obj
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Games.LogicObj
+{
+    /// <summary>
+    /// A XingHun (star spirit) beside its player.
+    /// </summary>
+    public class Obj_XingHun : Obj
+    {
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Helpers on the loaded scene's objects.
+/// </summary>
+public class SceneHelper
+{
+}
