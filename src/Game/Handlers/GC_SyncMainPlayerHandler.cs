@@ -3,7 +3,7 @@ using Games.LogicObj;
 using Shark;
 using UnityEngine;
 
-/// <summary>The main player entering the world: makes its object when there is none and fills its attributes.</summary>
+/// <summary>The main player entering the world: the public tables are read on the first entry; makes its object when there is none and fills its attributes.</summary>
 public class GC_SyncMainPlayerHandler
 {
     public static void Execute(object msg)
@@ -12,6 +12,11 @@ public class GC_SyncMainPlayerHandler
         if (data == null)
         {
             return;
+        }
+        if (!GameManager.IsFinishReadPublicTxt)
+        {
+            ResourceManager.LoadOnlyPublicTxtFunc();
+            GameManager.gameManager.InitAfterLoadPublicTxt();
         }
         Obj_MainPlayer player = Singleton<ObjManager>.Instance.MainPlayer;
         if (player == null)

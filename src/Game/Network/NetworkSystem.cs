@@ -43,6 +43,9 @@ namespace Shark
 
         public int PingTime { get; private set; }
 
+        /// <summary>How many received messages have been handed to their handlers.</summary>
+        public long HandledCount { get; private set; }
+
         public void Init()
         {
             CanProcessMsg = true;
@@ -158,6 +161,7 @@ namespace Shark
                     LogModule.WarningLog("NetworkSystem: no handler for " + msg.GetType().Name);
                     continue;
                 }
+                HandledCount++;
                 try
                 {
                     handler(msg);
