@@ -38,8 +38,7 @@ public class TableTests
         List<string> logged = new List<string>();
         DataProvider provider = new DataProvider();
         provider.logHandler = (format, objs) => logged.Add(string.Format(format, objs));
-        DataInstance<Tab_UIInfo>.Instance.GetData().Clear();
-        DataInstance<Tab_BottomRightMenu>.Instance.GetData().Clear();
+        DataInstance<Tab_Bullet>.Instance.GetData().Clear();
         bool finished = false;
         DataProvider.ReadAllTextDelegate read = path => path == "Client/UIInfo.txt" ? "31\tLoginUI\t0\t10\t0\t-1\t0\t\n" : null;
 
@@ -47,7 +46,7 @@ public class TableTests
 
         Assert.True(FrameLoop.RunUntil(() => finished));
         Assert.Equal("LoginUI", DataInstance<Tab_UIInfo>.Instance.GetDataById(31).Path);
-        Assert.Empty(DataInstance<Tab_BottomRightMenu>.Instance.GetData());
-        Assert.Contains(logged, line => line.Contains("Client/BottomRightMenu.txt"));
+        Assert.Empty(DataInstance<Tab_Bullet>.Instance.GetData());
+        Assert.Contains(logged, line => line.Contains("Client/Bullet.txt"));
     }
 }

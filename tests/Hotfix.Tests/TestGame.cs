@@ -21,12 +21,15 @@ public static class TestGame
         get { Start(); return s_Server; }
     }
 
-    /// <summary>Connects the client again to the test's server stand-in.</summary>
+    /// <summary>Connects the client again to the test's server stand-in, and waits for its first ping there.</summary>
     public static void Reconnect()
     {
+        int pings = s_Pings;
         NetworkSystem.Instance.Connect("127.0.0.1", Server.Port);
+        Assert.True(RunUntil(() => Volatile.Read(ref s_Pings) > pings));
     }
     private static readonly BlockingCollection<string> s_Received = new BlockingCollection<string>();
+    private static int s_Pings;
 
     public static void Start()
     {
@@ -35,12 +38,16 @@ public static class TestGame
             return;
         }
         s_Server = new GameServer(0);
-        s_Server.OnReceived += line => { if (!line.StartsWith("Msg_Ping")) s_Received.Add(line); };
+        s_Server.OnReceived += line =>
+        {
+            if (line.StartsWith("Msg_Ping")) Interlocked.Increment(ref s_Pings);
+            else s_Received.Add(line);
+        };
         s_Server.Start();
         PlayerScene.Build();
         HotFixStart.Start();
         Assert.True(FrameLoop.RunUntil(() => PlayerScene.IsShown("LoginUI"), 3000));
-        NetworkSystem.Instance.Connect("127.0.0.1", s_Server.Port);
+        Reconnect();
     }
 
     /// <summary>Started, with the main player in the world (its sync read the public tables).</summary>
@@ -57,6 +64,10 @@ public static class TestGame
     public static void Send(string line)
     {
         Start();
+        if (!NetworkSystem.Instance.IsConnected)
+        {
+            Reconnect();
+        }
         long handled = NetworkSystem.Instance.HandledCount;
         Assert.True(RunUntil(() => s_Server.Send(line)), line);
         Assert.True(RunUntil(() => NetworkSystem.Instance.HandledCount > handled), "not handled: " + line);

@@ -28,6 +28,7 @@ namespace Shark
         private long m_LastPingTime;
         private long m_LastConnectTime = -ConnectInterval;
 
+        /// <summary>Off while the client goes back to login; a new connection turns it on again.</summary>
         public bool CanProcessMsg { get; set; }
 
         /// <summary>Set while the client closes the connection on purpose, so that it is not taken for a lost one.</summary>
@@ -67,6 +68,7 @@ namespace Shark
             m_Stream = client.GetStream();
             m_Lost = false;
             IsConnectionLost = false;
+            CanProcessMsg = true;
             m_LastPingTime = 0;
             m_ReadThread = new Thread(ReadLoop);
             m_ReadThread.IsBackground = true;
