@@ -12,10 +12,13 @@ namespace UnityEngine
         public static float FrameSeconds = 1f / 30f;
 
         internal static void Register(MonoBehaviour b) { s_Behaviours.Add(b); }
-        internal static void Unregister(MonoBehaviour b) { s_Behaviours.Remove(b); }
+        static bool s_Unregistered;
+        // Destroyed behaviours leave the list at the next frame (one sweep, not a search per behaviour).
+        internal static void Unregister(MonoBehaviour b) { s_Unregistered = true; }
 
         public static void RunFrame()
         {
+            if (s_Unregistered) { s_Unregistered = false; s_Behaviours.RemoveAll(b => b.m_Destroyed); }
             Time.Advance(FrameSeconds);
             MonoBehaviour[] all = s_Behaviours.ToArray();
             foreach (MonoBehaviour b in all)

@@ -1,0 +1,140 @@
+using Games.FakeObject;
+using Games.GlobeDefine;
+using Shark;
+using UnityEngine;
+using Xunit;
+
+public class PetAndInheritTests
+{
+    static void Bag(string items) => TestGame.Send("GC_SyncBagItems {\"BagSize\":100,\"ItemList\":[" + items + "]}");
+
+    [Fact]
+    public void MountTrainingFeedsAdoptsAndUsesSoulStones()
+    {
+        TestGame.EnterGame();
+        Bag("{\"ItemGuid\":1,\"ItemId\":25001,\"ItemCount\":5},{\"ItemGuid\":2,\"ItemId\":25003,\"ItemCount\":2}");
+        TestGame.Send("GC_SyncPetData {\"PetData\":{\"Level\":1,\"Exp\":20,\"PetMount\":\"AgAAAA==\",\"SelMountId\":1,\"MountSkill\":[{\"Id\":5001,\"Level\":0}]}}");
+        AttributeList art = Resources.Load<GameObject>("UI/PetTrainUI").GetComponent<AttributeList>();
+        art.m_lstGameObj[23].transform.SetParent(art.m_lstGameObj[99].transform); // the cost slot sits in its grid
+        PetTrainUILogic panel = TestGame.SubPanel<PetTrainUILogic>("PetTrainUI");
+        panel.Init(new FakeObject(), TestGame.SubPanel<CombatShow>("CombatShow"));
+        AttributeList ui = panel.GetAttrList();
+        Assert.Equal("Lv.1", ui.m_lstGameObj[17].GetComponent<UILabel>().text);
+        Assert.Equal("[FBFFFF]20/[B8D7FF]100", ui.m_lstGameObj[22].GetComponent<UILabel>().text);
+        TestGame.Drain();
+        TestGame.Click(ui.m_lstUIButton[5]);
+        Assert.NotNull(TestGame.Next("CG_PetAddExp_Ask"));
+        TestGame.Send("GC_PetAddExp_Ret {\"Level\":2,\"Exp\":10,\"IsQuick\":false,\"MoneyCost\":0}");
+        Assert.True(TestGame.RunUntil(() => ui.m_lstGameObj[17].GetComponent<UILabel>().text == "Lv.2"));
+
+        GetNewModelUILogic.VoidDel onClose = null;
+        System.Action<int, GetNewModelType, GetNewModelUILogic.VoidDel> shown = (id, type, close) => onClose = close;
+        CEventManager.Instance.RegisterEvent(EEventType.Event_ShowGetNewModelUI, shown);
+        TestGame.Send("GC_PetGetNewMount {\"MountId\":2,\"SkillList\":[5101]}");
+        FrameLoop.RunFrames(2);
+        CEventManager.Instance.UnRegisterEvent(EEventType.Event_ShowGetNewModelUI, shown);
+        Assert.NotNull(UIManager.GetUIByUIInfo(UIInfo.PetGetNewPetUI));
+        onClose();
+        Assert.Equal("{\"Index\":2}", TestGame.Next("CG_PetSetSelMountIdx_Ask"));
+        UIManager.CloseUI(UIInfo.PetGetNewPetUI);
+
+        TestGame.Send("GC_SyncPetSoulStoneData {\"SoulStone\":[{\"Id\":1,\"Level\":0}]}");
+        TestGame.Click(ui.m_lstUIButton[1]);
+        TestGame.Click(ui.m_lstGameObj[29].GetComponent<AttributeList>().m_lstUIButton[0]);
+        Assert.Equal("{\"Id\":1,\"IsAll\":false}", TestGame.Next("CG_AddPetSoulStone_Ask"));
+
+        Bag(""); // no fodder: the fodder's tips instead of a feed
+        TestGame.Click(ui.m_lstUIButton[5]);
+        Assert.Equal(25001, TipsManager.Instance.TipItem.ItemId);
+        UIManager.CloseUI(UIInfo.CommonItemTips);
+        Assert.Null(TestGame.Next("CG_PetAddExp_Ask"));
+        Object.Destroy(ui.gameObject);
+    }
+
+    [Fact]
+    public void ShengLingActivatesStrengthensAndStepsUp()
+    {
+        TestGame.EnterGame();
+        Bag("{\"ItemGuid\":3,\"ItemId\":25011,\"ItemCount\":1},{\"ItemGuid\":4,\"ItemId\":25012,\"ItemCount\":5},{\"ItemGuid\":5,\"ItemId\":25013,\"ItemCount\":1}");
+        TestGame.Send("GC_SyncShengLingData {\"ShengLing\":[]}");
+        AttributeList art = Resources.Load<GameObject>("UI/PetShengLingUI").GetComponent<AttributeList>();
+        art.m_lstGameObj[97].transform.SetParent(art.m_lstGameObj[0].transform); // the list's first ShengLing
+        art.m_lstGameObj[31].transform.SetParent(art.m_lstGameObj[98].transform); // cost slots in their grids
+        art.m_lstGameObj[60].transform.SetParent(art.m_lstGameObj[99].transform);
+        AttributeList ui = TestGame.SubPanel<PetShengLingUILogic>("PetShengLingUI").GetAttrList();
+        TestGame.Drain();
+        TestGame.Click(ui.m_lstUIButton[4]);
+        Assert.Equal("{\"Id\":1}", TestGame.Next("CG_ShengLingUnLock"));
+        TestGame.Send("GC_ShengLingUnLock_Ret {\"Unit\":{\"Id\":1,\"Level\":1,\"Step\":0}}");
+        Assert.Equal("2", ui.m_lstGameObj[16].GetComponent<UILabel>().text);
+        TestGame.Click(ui.m_lstUIButton[5]);
+        Assert.Equal("{\"Type\":1,\"Id\":1}", TestGame.Next("CG_ShengLingLevelUp_Ask"));
+        TestGame.Click(ui.m_lstUIButton[2]);
+        TestGame.Click(ui.m_lstUIButton[7]);
+        Assert.Equal("{\"Type\":2,\"Id\":1}", TestGame.Next("CG_ShengLingLevelUp_Ask"));
+
+        Bag("");
+        TestGame.Click(ui.m_lstUIButton[5]);
+        Assert.Equal(StrDictionary.GetClientDictionaryString(11647), GameManager.gameManager.MessagtTipManager.LastTip);
+        Assert.Null(TestGame.Next("CG_ShengLingLevelUp_Ask"));
+        Object.Destroy(ui.gameObject);
+    }
+
+    static GameObject Blank(string prefab) => Object.Instantiate(Resources.Load<GameObject>("UI/" + prefab));
+
+    [Fact]
+    public void InheritMissionClaimsAndWindow228BuysAttempts()
+    {
+        TestGame.EnterGame();
+        Bag("");
+        TestGame.Send("GC_SyncAchievementData {\"Achievement\":[{\"Id\":350101,\"Progress\":10,\"Status\":1}]}");
+        GameObject chapter = Blank("TheInheritChapterItem");
+        Tab_TheInherit chosen = null;
+        new TheInheritChapterItem(chapter).Init(0, 1, DataInstance<Tab_TheInherit>.Instance.GetDataById(1), d => chosen = d);
+        UICamera.Click(chapter);
+        Assert.Equal(1, chosen.Id);
+        Transform mission = Blank("TheInheritMissionItem").transform;
+        new TheInheritMissionItem(mission.gameObject).Init(350101, false, false, 0);
+        Assert.Equal("[B8D7FF]（[5FFFB9]10[-][5FFFB9]/10[-]）", mission.Find("NormalState/Num").GetComponent<UILabel>().text);
+        TestGame.Drain();
+        UICamera.Click(mission.Find("NormalState/GetBtn").gameObject);
+        Assert.Equal("{\"Id\":350101}", TestGame.Next("CG_RequestAchievementAward"));
+
+        TestGame.Send("GC_SyncVipLevel {\"VipLevel\":2}");
+        AttributeList ui = TestGame.Show<TipButCopySceneCountLogic>(228).GetAttrList();
+        Tab_CopySceneLimit row = DataInstance<Tab_CopySceneLimit>.Instance.GetDataById(2501);
+        CEventManager.Instance.FireEvent(EEventType.Event_InitBuyCopySceneCountUI, row);
+        Assert.Equal("Purchases left: 1/1 times", ui.m_lstGameObj[5].GetComponent<UILabel>().text);
+        Assert.Equal("Pay 10 to buy one more attempt at Trial Tower", ui.m_lstGameObj[0].GetComponent<UILabel>().text);
+        TestGame.Click(ui.m_lstUIButton[0]);
+        Assert.Equal("{\"CopySceneId\":2501}", TestGame.Next("CG_BuyCopySceneCout_Ask"));
+
+        TestGame.Send("GC_UpdateMissionData {\"Ids\":[2501],\"Values\":[" + (TimeCheckHelp.CheckRefreshTime(0, ERefreshType.DailyAtFive) * 100 + 1) + "]}");
+        CEventManager.Instance.FireEvent(EEventType.Event_InitBuyCopySceneCountUI, row);
+        Assert.Equal("Purchases left: [FF5D6B]0[FBFFFF]/1 times", ui.m_lstGameObj[5].GetComponent<UILabel>().text);
+        TestGame.Click(ui.m_lstUIButton[0]);
+        Assert.Null(TestGame.Next("CG_BuyCopySceneCout_Ask"));
+        UIManager.CloseUI(228);
+    }
+
+    [Fact]
+    public void UnfinishedMissionJumpsToItsPathAndNoVipCannotBuy()
+    {
+        TestGame.EnterGame();
+        TestGame.Send("GC_SyncAchievementData {\"Achievement\":[{\"Id\":350102,\"Progress\":0,\"Status\":0}]}");
+        Transform mission = Blank("TheInheritMissionItem").transform;
+        new TheInheritMissionItem(mission.gameObject).Init(350102, false, false, 0);
+        Assert.False(mission.Find("NormalState/GetBtn").gameObject.activeSelf);
+        UICamera.Click(mission.Find("NormalState").gameObject);
+        FrameLoop.RunFrames(2);
+        Assert.NotNull(UIManager.GetUIByUIInfo(48));
+        UIManager.CloseUI(48);
+
+        TestGame.Send("GC_SyncVipLevel {\"VipLevel\":0}");
+        AttributeList ui = TestGame.Show<TipButCopySceneCountLogic>(228).GetAttrList();
+        CEventManager.Instance.FireEvent(EEventType.Event_InitBuyCopySceneCountUI, DataInstance<Tab_CopySceneLimit>.Instance.GetDataById(2501));
+        Assert.Equal("Unlocks at VIP1", ui.m_lstGameObj[0].GetComponent<UILabel>().text);
+        Assert.False(ui.m_lstGameObj[10].activeSelf);
+        UIManager.CloseUI(228);
+    }
+}
