@@ -12,7 +12,7 @@ public class GC_ZiXuanLiBaoConfirm_RetHandler
             return;
         }
         PlayerData data = GameManager.gameManager.PlayerDataPool;
-        List<ZiXuanLiBao> list = new List<ZiXuanLiBao>(data.ZiXuanLiBaoData);
+        List<ZiXuanLiBao> list = data.ZiXuanLiBaoData;
         for (int i = 0; i < list.Count; i++)
         {
             if (list[i].id == ret.id)
@@ -21,7 +21,6 @@ public class GC_ZiXuanLiBaoConfirm_RetHandler
                 list[i].rewardIdSelect = new List<int>(ret.rewardIdSelect);
             }
         }
-        data.ZiXuanLiBaoData = list;
         CEventManager.Instance.FireEvent(EEventType.Event_SpSelectGiftUpdateData);
         CEventManager.Instance.FireEvent(EEventType.Event_SpActivityTabRedPoint);
     }

@@ -11,9 +11,8 @@ public class GC_ZiXuanLiBao_RetHandler
         {
             return;
         }
-        // a new list each time: the gift panel clears the list it showed last
         PlayerData data = GameManager.gameManager.PlayerDataPool;
-        data.ZiXuanLiBaoData = new List<ZiXuanLiBao>(ret.libaoList);
+        data.ZiXuanLiBaoData = ret.libaoList;
         if (ret.endTimeSpecified)
         {
             data.ZiXuanLiBaoEndTime = ret.endTime * TimeSpan.TicksPerMillisecond;

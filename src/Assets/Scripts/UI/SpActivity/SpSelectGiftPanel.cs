@@ -50,7 +50,6 @@ public class SpSelectGiftPanel : ComponentBase
         CountDown();
 
 
-        DataList.Clear();
         DataList = GameManager.gameManager.PlayerDataPool.ZiXuanLiBaoData;
         if (DataList.Count > 0)
         {
