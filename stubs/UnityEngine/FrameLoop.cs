@@ -12,10 +12,13 @@ namespace UnityEngine
         public static float FrameSeconds = 1f / 30f;
 
         internal static void Register(MonoBehaviour b) { s_Behaviours.Add(b); }
-        internal static void Unregister(MonoBehaviour b) { s_Behaviours.Remove(b); }
+        static bool s_Dropped;
+        // a destroyed behaviour leaves the list at the next frame, all in one pass (a window of placeholders drops thousands)
+        internal static void Unregister(MonoBehaviour b) { s_Dropped = true; }
 
         public static void RunFrame()
         {
+            if (s_Dropped) { s_Dropped = false; s_Behaviours.RemoveAll(b => b.m_Destroyed); }
             Time.Advance(FrameSeconds);
             MonoBehaviour[] all = s_Behaviours.ToArray();
             foreach (MonoBehaviour b in all)

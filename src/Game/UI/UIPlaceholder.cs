@@ -70,7 +70,8 @@ public static class UIPlaceholder
         AttributeList attrList = go.AddComponent<AttributeList>();
         for (int i = 0; i < GameObjCount; i++)
         {
-            GameObject blank = AddBlank(go, "GameObj" + i);
+            // in a holder of its own, as art keeps a list item template in its grid
+            GameObject blank = AddBlank(AddBlank(go, "Holder" + i), "GameObj" + i);
             foreach (Type widget in s_BlankObjectWidgets)
             {
                 Component c = blank.AddComponent(widget);
