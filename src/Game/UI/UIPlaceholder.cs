@@ -49,7 +49,7 @@ public static class UIPlaceholder
         AttributeList attrList = go.GetComponent<AttributeList>();
         if (attrList == null && IsBlank(go))
         {
-            attrList = Fill(go);
+            attrList = Fill(go, false);
         }
         return attrList;
     }
@@ -62,16 +62,17 @@ public static class UIPlaceholder
         {
             go.AddComponent(named);
         }
-        Fill(go);
+        Fill(go, true);
     }
 
-    private static AttributeList Fill(GameObject go)
+    // a window's blank objects each sit in a holder of their own, as art keeps a list item template in its grid;
+    // a list item's own objects sit right under the item, which they find as their parent
+    private static AttributeList Fill(GameObject go, bool holders)
     {
         AttributeList attrList = go.AddComponent<AttributeList>();
         for (int i = 0; i < GameObjCount; i++)
         {
-            // in a holder of its own, as art keeps a list item template in its grid
-            GameObject blank = AddBlank(AddBlank(go, "Holder" + i), "GameObj" + i);
+            GameObject blank = AddBlank(holders ? AddBlank(go, "Holder" + i) : go, "GameObj" + i);
             foreach (Type widget in s_BlankObjectWidgets)
             {
                 Component c = blank.AddComponent(widget);
