@@ -12,11 +12,14 @@ namespace UnityEngine
         public static float FrameSeconds = 1f / 30f;
 
         internal static void Register(MonoBehaviour b) { s_Behaviours.Add(b); }
-        internal static void Unregister(MonoBehaviour b) { s_Behaviours.Remove(b); }
+        static bool s_Unregistered;
+        // A destroyed behaviour leaves the list at the next frame, all in one pass (one search each makes big destroys quadratic).
+        internal static void Unregister(MonoBehaviour b) { s_Unregistered = true; }
 
         public static void RunFrame()
         {
             Time.Advance(FrameSeconds);
+            if (s_Unregistered) { s_Behaviours.RemoveAll(b => b.m_Destroyed); s_Unregistered = false; }
             MonoBehaviour[] all = s_Behaviours.ToArray();
             foreach (MonoBehaviour b in all)
                 if (!b.m_Started && b.m_Live && b.isActiveAndEnabled) b.RunStart();

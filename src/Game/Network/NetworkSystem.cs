@@ -67,6 +67,7 @@ namespace Shark
             m_Stream = client.GetStream();
             m_Lost = false;
             IsConnectionLost = false;
+            CanProcessMsg = true; // BackToLogin stops the handling until the next connection
             m_LastPingTime = 0;
             m_ReadThread = new Thread(ReadLoop);
             m_ReadThread.IsBackground = true;
