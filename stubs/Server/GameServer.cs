@@ -193,6 +193,13 @@ public class GameServer
         catch (Exception)
         {
             Console.WriteLine("client disconnected");
+            lock (m_Lock)
+            {
+                if (m_Client == client)
+                {
+                    m_Client = null;
+                }
+            }
         }
     }
 }

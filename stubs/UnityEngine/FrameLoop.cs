@@ -12,7 +12,7 @@ namespace UnityEngine
         public static float FrameSeconds = 1f / 30f;
 
         internal static void Register(MonoBehaviour b) { s_Behaviours.Add(b); }
-        internal static void Unregister(MonoBehaviour b) { s_Behaviours.Remove(b); }
+        internal static void Unregister(MonoBehaviour b) { int i = s_Behaviours.FindIndex(x => ReferenceEquals(x, b)); if (i >= 0) s_Behaviours.RemoveAt(i); }
 
         public static void RunFrame()
         {

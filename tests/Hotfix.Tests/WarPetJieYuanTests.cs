@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using Shark;
+using UnityEngine;
+using Xunit;
+
+public class WarPetJieYuanTests
+{
+    static PlayerData Pool => GameManager.gameManager.PlayerDataPool;
+    static string Tip => GameManager.gameManager.MessagtTipManager.LastTip;
+    static void Bag(string items) => TestGame.Send("GC_SyncBagItems {\"BagSize\":100,\"ItemList\":[" + items + "]}");
+    static string It(int guid, int id, int n) => "{\"ItemGuid\":" + guid + ",\"ItemId\":" + id + ",\"ItemCount\":" + n + "}";
+    static void Money(int type, long v) => TestGame.Send("GC_UpdateMoney {\"MoneyType\":" + type + ",\"Value\":" + v + "}");
+    static string Label(GameObject go) => go.GetComponent<UILabel>().text;
+
+    // A blank panel whose cost item sits in a grid of its own, as in the prefab.
+    static T Sub<T>(string name, int item) where T : ComponentBase
+    {
+        Transform t = Resources.Load<GameObject>("UI/" + name).GetComponent<AttributeList>().m_lstGameObj[item].transform;
+        if (t.parent.name != "Grid")
+        {
+            GameObject grid = new GameObject("Grid", typeof(UIGrid));
+            grid.transform.SetParent(t.parent, false);
+            t.SetParent(grid.transform, false);
+        }
+        return TestGame.SubPanel<T>(name);
+    }
+
+    static void Pets(string equips = "")
+    {
+        TestGame.EnterGame();
+        TestGame.Send("GC_SyncWarPetData {\"Data\":{\"WarPetData\":[{\"Guid\":5,\"TabId\":1,\"Level\":12,\"WarPetSkillData\":[{\"Component\":1,\"SkillTabId\":201,\"Level\":1}]"
+            + equips + "}],\"warPetEquipExp\":300,\"WarPetArrayData\":{\"warPetArrayLevel\":1,\"warPetArrayList\":[0]}},\"ShowWarPetGuid\":9}");
+        TestGame.Drain();
+    }
+
+    [Fact]
+    public void WarPetSkillsLearnAndLevelUp()
+    {
+        Pets();
+        Bag(It(1, 109300001, 1) + "," + It(2, 109300003, 2));
+        var slot = TestGame.SubPanel<WarPetSkillItem>("WarPetSkillItem");
+        slot.Init(1);
+        slot.SetUnLock(Pool.WarPetData.GetWarPetSkillData(5)[0], 9);
+        Assert.True(slot.redPoint.activeSelf);
+        var lim = DataInstance<Tab_WarPetSkillLimit>.Instance.GetDataById(3);
+        slot.SetLock(lim);
+        Assert.Equal("Unlocks at pet level " + lim.LimitLevel, Label(slot.transform.Find("Level").gameObject));
+
+        var learn = Sub<WarPetSkillLearnPanel>("WarPetSkillLearnPanel", 5);
+        learn.InitSkillItems(5, 0);
+        AttributeList a = learn.GetAttrList();
+        Assert.Equal("102", a.m_lstGameObj[1].transform.GetChild(0).name);
+        Assert.Equal("Fierce Bite  Lv.1", a.m_lstLabel[0].text);
+        Assert.False(a.m_lstGameObj[6].activeSelf);
+        TestGame.Click(a.m_lstUIButton[0]);
+        Assert.Equal("{\"Guid\":5,\"SkillId\":101,\"Component\":0}", TestGame.Next("CG_WarPetSkillLevelUp"));
+
+        var up = Sub<WarPetSkillLevelUpPanel>("WarPetSkillLevelUpPanel", 4);
+        up.Init(5, 1);
+        a = up.GetAttrList();
+        Assert.Equal("Iron Hide  Lv.1", Label(a.m_lstGameObj[1]));
+        Assert.True(a.m_lstGameObj[11].activeSelf);
+        TestGame.Click(a.m_lstUIButton[0]);
+        Assert.Equal("{\"Guid\":5,\"SkillId\":201,\"Component\":1}", TestGame.Next("CG_WarPetSkillLevelUp"));
+        TestGame.Send("GC_WarPetSkillLevelUp_Ret {\"Guid\":5,\"SkillData\":{\"Component\":1,\"SkillTabId\":201,\"Level\":2}}");
+        Assert.Equal("Iron Hide  Lv.2", Label(a.m_lstGameObj[1]));
+        Assert.True(a.m_lstGameObj[5].activeSelf);
+        Assert.Equal("2/3", a.m_lstGameObj[4].GetComponent<AttributeList>().m_lstLabel[0].text);
+    }
+
+    [Fact]
+    public void ForgettingWithYuanBaoNeeds200()
+    {
+        Pets();
+        Money(1, 100);
+        Money(2, 0);
+        var up = Sub<WarPetSkillLevelUpPanel>("WarPetSkillLevelUpPanel", 4);
+        up.Init(5, 1);
+        AttributeList a = up.GetAttrList();
+        a.m_lstGameObj[10].SetActive(false); // the yuanbao box starts unticked
+        TestGame.Click(a.m_lstUIButton[1]);
+        TestGame.Click(a.m_lstUIButton[3]);
+        TestGame.Click(a.m_lstUIButton[5]);
+        Assert.Equal("Not enough YuanBao.", Tip);
+        Assert.True(up.gameObject.activeSelf);
+        Money(1, 300);
+        TestGame.Click(a.m_lstUIButton[5]);
+        Assert.Equal("{\"Guid\":5,\"SkillId\":201,\"IsBindYuanBao\":true}", TestGame.Next("CG_WarPetSkillForget"));
+    }
+
+    [Fact]
+    public void WarPetEquipStrengthenAndStarUp()
+    {
+        Pets(",\"EquipedList\":[{\"Guid\":77,\"TabId\":5001,\"Component\":1,\"StrengthenLevel\":1,\"SkilledExp\":10}]");
+        Bag(It(1, 109300010, 1));
+        DataInstance<Tab_UIInfo>.Instance.Load(Resources.Load<TextAsset>("Client/UIInfo").text); // another test may have emptied it
+        var w = TestGame.Show<CombatPetEquipStrengthenPanelLogic>(602);
+        AttributeList a = w.GetAttrList();
+        Assert.Equal("[FFEAC5]300[FFEAC5]/200", a.m_lstLabel[3].text);
+        Assert.Equal("10/40", a.m_lstLabel[2].text);
+        TestGame.Click(a.m_lstUIButton[3]);
+        Assert.Equal("{\"Type\":1,\"WarPetGuid\":5,\"EquipGuid\":77}", TestGame.Next("CG_StrengthenLevelUp"));
+        TestGame.Send("GC_StrengthenLevelUp_Ret {\"Type\":1,\"IsLevelUp\":true,\"WarPetGuid\":5,\"WarPet\":{\"Guid\":5,\"TabId\":1,\"EquipedList\":[{\"Guid\":77,\"TabId\":5001,\"Component\":1,\"StrengthenLevel\":2}]},\"EquipExp\":100}");
+        Assert.Equal("+2", a.m_lstLabel[24].text);
+        Assert.Equal("[FF5D6B]100[FFEAC5]/400", a.m_lstLabel[3].text);
+        TestGame.Click(a.m_lstUIButton[3]); // 100 < 400: nothing goes, the next message is the star-up
+
+        TestGame.Click(a.m_lstUIButton[2]);
+        Assert.Equal("[5fffb9ff]1[-][5fffb9ff]/1[-]", a.m_lstLabel[22].text);
+        TestGame.Click(a.m_lstUIButton[5]);
+        Assert.Equal("{\"Type\":2,\"WarPetGuid\":5,\"EquipGuid\":77}", TestGame.Next("CG_StrengthenLevelUp"));
+        UIManager.CloseUI(602);
+    }
+
+    [Fact]
+    public void JieYuanCompoundLevelRowAndDecompose()
+    {
+        TestGame.EnterGame();
+        Money(0, 5000);
+        Bag(It(3, 109300020, 1));
+        TestGame.Send("GC_SyncJieYuanData {\"ItemList\":[{\"Guid\":11,\"Id\":7001},{\"Guid\":12,\"Id\":7001}],\"StrengthenLevel\":[3,0]}");
+        TestGame.Drain();
+        var p = TestGame.SubPanel<JieYuanCompoundPanel>("JieYuanCompoundPanel");
+        p.Init(new List<Tab_ItemCompoundType> { DataInstance<Tab_ItemCompoundType>.Instance.GetDataById(901) });
+        AttributeList a = p.GetAttrList();
+        Assert.Equal("Dusk Bead", a.m_lstLabel[0].text);
+        Assert.Equal("[ff5d6b]2[-]/3", a.m_lstLabel[1].text);
+        TestGame.Click(a.m_lstUIButton[0]);
+        Assert.Equal("Not enough materials to compound.", Tip);
+
+        TestGame.Send("GC_SyncJieYuanData {\"ItemList\":[{\"Guid\":10,\"Id\":7001,\"IsEquiped\":true},{\"Guid\":11,\"Id\":7001},{\"Guid\":12,\"Id\":7001},{\"Guid\":13,\"Id\":7001}],\"StrengthenLevel\":[3,0]}");
+        Assert.Equal("[fbffff]3[-]/3", a.m_lstLabel[1].text);
+        TestGame.Click(a.m_lstUIButton[0]);
+        Assert.Equal("{\"GuidList\":[11,12,13],\"TargetId\":90101}", TestGame.Next("CG_JieYuanCompound_Ask"));
+        TestGame.Send("GC_JieYuanCompound_Ret {\"DelGuidList\":[11,12,13],\"AddItemList\":[{\"Guid\":20,\"Id\":7002}]}");
+        Assert.Equal("[ff5d6b]0[-]/3", a.m_lstLabel[1].text);
+        Assert.Equal(1, Pool.JieYuanData.GetJieYuanItemCountById(7002));
+
+        var row = TestGame.SubPanel<JieYuanLevelUpUnit>("JieYuanLevelUpUnit");
+        row.SetJieYuanLevelUpUnit(new SMDJieYuanItemUnit { Guid = 20, Id = 7002 });
+        Assert.Equal("Dusk Bead", row.GetAttrList().m_lstLabel[0].text);
+        Assert.Equal("Max", row.GetAttrList().m_lstLabel[1].text);
+        var tip = TestGame.SubPanel<JieYuanFenJieTip>("JieYuanFenJieTip");
+        tip.InitFenJie(DataInstance<Tab_JieYuanBase>.Instance.GetDataById(7002));
+        Assert.Equal("30", Label(tip.GetAttrList().m_lstGameObj[0]));
+    }
+
+    [Fact]
+    public void LifeSkillsAndXuLingTab()
+    {
+        TestGame.EnterGame();
+        var got = new List<object>();
+        Action<int, int> vit = (v, max) => got.Add(v + "/" + max);
+        Action<GC_LifeSkillLearn_Ret> learned = m => got.Add(m.skillId);
+        Action<GC_LifeSkillMake_Ret> made = m => got.Add(m.itemCount);
+        Action<int> page = t => got.Add("page" + t);
+        var ev = CEventManager.Instance;
+        ev.RegisterEvent(EEventType.Event_UpdateMainPropertyVitality, vit);
+        ev.RegisterEvent(EEventType.Event_UpdateLifeSkillPanelByLearn, learned);
+        ev.RegisterEvent(EEventType.Event_UpdateLifeSkillPanelByMake, made);
+        ev.RegisterEvent(EEventType.Event_LingGangAccPageRefresh, page);
+        try
+        {
+            Money(32, 200);
+            TestGame.Send("GC_SyncLifeSkillData {\"skillIds\":[0,0,0],\"vitality\":80}");
+            TestGame.Send("GC_LifeSkillLearn_Ret {\"skillType\":1,\"skillId\":302}");
+            TestGame.Send("GC_LifeSkillLearn_Ret {\"skillType\":3,\"skillId\":303}");
+            TestGame.Send("GC_LifeSkillMake_Ret {\"skillId\":302,\"itemId\":20001,\"itemCount\":2,\"vitality\":60}");
+            Assert.Equal(new List<int> { 0, 302, 0 }, Pool.LifeSkillData.m_skillIds);
+
+            Bag(It(1, 109300030, 1));
+            TestGame.Send("GC_SyncLingGangXuLing {\"LevelList\":[0,1,0]}");
+            var item = TestGame.SubPanel<LGAccumlateItem>("LGAccumlateItem");
+            item.Init(1, 1);
+            AttributeList a = item.GetAttrList();
+            Assert.Equal("Sky XuLing", a.m_lstLabel[0].text);
+            Assert.Equal("Lv.0", a.m_lstLabel[1].text);
+            Assert.False(a.m_lstSprite[1].enabled);
+            Bag(It(1, 109300030, 4));
+            TestGame.Send("GC_SyncLingGangXuLing {\"LevelList\":[0,1,0]}");
+            Assert.True(a.m_lstSprite[1].enabled);
+            TestGame.Click(a.m_lstGameObj[0].GetComponent<UIToggle>());
+            Assert.Equal(new List<object> { "80/200", 302, 2, "60/200", "page1" }, got);
+        }
+        finally
+        {
+            ev.UnRegisterEvent(EEventType.Event_UpdateMainPropertyVitality, vit);
+            ev.UnRegisterEvent(EEventType.Event_UpdateLifeSkillPanelByLearn, learned);
+            ev.UnRegisterEvent(EEventType.Event_UpdateLifeSkillPanelByMake, made);
+            ev.UnRegisterEvent(EEventType.Event_LingGangAccPageRefresh, page);
+        }
+    }
+}
