@@ -29,6 +29,8 @@ public class TableTests
         finally
         {
             DataProvider.IsDelayLoad = saved;
+            DataInstance<Tab_WarPetSkillLimit>.Instance.GetData().Clear();
+            DataInstance<Tab_WarPetSkillLimit>.Instance.Load(Resources.Load<TextAsset>("Public/WarPetSkillLimit").text);
         }
     }
 
