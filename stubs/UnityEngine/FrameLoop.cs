@@ -12,7 +12,12 @@ namespace UnityEngine
         public static float FrameSeconds = 1f / 30f;
 
         internal static void Register(MonoBehaviour b) { s_Behaviours.Add(b); }
-        internal static void Unregister(MonoBehaviour b) { s_Behaviours.Remove(b); }
+        // from the end by reference: the newest behaviours go first, and a whole destroyed hierarchy stays quick
+        internal static void Unregister(MonoBehaviour b)
+        {
+            for (int i = s_Behaviours.Count - 1; i >= 0; i--)
+                if (ReferenceEquals(s_Behaviours[i], b)) { s_Behaviours.RemoveAt(i); return; }
+        }
 
         public static void RunFrame()
         {

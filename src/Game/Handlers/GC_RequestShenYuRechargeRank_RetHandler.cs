@@ -13,5 +13,7 @@ public class GC_RequestShenYuRechargeRank_RetHandler
         }
         GameManager.gameManager.PlayerDataPool.ShenYuKuaFuData.UpdateShenYuRechargeRankData(data);
         CEventManager.Instance.FireEvent(EEventType.Event_ShenYuKuaFuRankUpdate);
+        // the player's own unit carries the reward states of the list
+        CEventManager.Instance.FireEvent(EEventType.Event_ShenYuKuaFuRankAwardUpdate);
     }
 }

@@ -12,6 +12,8 @@ public class GC_XingYuOccupyStarHandler
             return;
         }
         GameManager.gameManager.XingYuRacingManager.OccupyStar(data.Star);
+        // the panels read the stars anew first: the star map keeps the units it read and looks the occupied one up among them
+        CEventManager.Instance.FireEvent(EEventType.Event_UpdateXingYuData);
         CEventManager.Instance.FireEvent<int>(EEventType.Event_UpdateOccupyStar, data.Star.StarID);
     }
 }

@@ -35,6 +35,8 @@ public class ComponentFactory
             return comp;
         }
         comp = (ComponentBase)Activator.CreateInstance(type);
+        // a blank object carries its AttributeList before the component reads it (through transform.GetComponent too)
+        UIPlaceholder.GetAttrList(go);
         comp.Attach(go);
         ComponentBridge bridge = go.GetComponent<ComponentBridge>();
         if (bridge == null)
