@@ -26,7 +26,7 @@ public static class TestGame
     {
         int pings = s_Pings;
         NetworkSystem.Instance.Connect("127.0.0.1", Server.Port);
-        Assert.True(RunUntil(() => Volatile.Read(ref s_Pings) > pings));
+        Assert.True(RunUntil(() => Volatile.Read(ref s_Pings) > pings, 10000));
     }
     private static readonly BlockingCollection<string> s_Received = new BlockingCollection<string>();
     private static int s_Pings;
@@ -69,8 +69,8 @@ public static class TestGame
             Reconnect();
         }
         long handled = NetworkSystem.Instance.HandledCount;
-        Assert.True(RunUntil(() => s_Server.Send(line)), line);
-        Assert.True(RunUntil(() => NetworkSystem.Instance.HandledCount > handled), "not handled: " + line);
+        Assert.True(RunUntil(() => s_Server.Send(line), 10000), line);
+        Assert.True(RunUntil(() => NetworkSystem.Instance.HandledCount > handled, 10000), "not handled: " + line);
         FrameLoop.RunFrame();
     }
 
