@@ -116,4 +116,28 @@ public class GameManagerTests
         Assert.Null(Singleton<ObjManager>.Instance.MainPlayer);
         TestGame.Reconnect();
     }
+
+    [Fact]
+    public void BackKeyOnAndroidClosesTheOpenTipsFirst()
+    {
+        TestGame.Start();
+        Assert.True(UIManager.ShowUI(2200));
+        FrameLoop.RunFrames(2);
+        Assert.NotNull(UIManager.GetUIByUIInfo(2200));
+        RuntimePlatform platform = Application.platform;
+        Application.platform = RuntimePlatform.Android;
+        Input.SetKeyDown(KeyCode.Escape, true);
+        try
+        {
+            FrameLoop.RunFrame();
+        }
+        finally
+        {
+            Input.SetKeyDown(KeyCode.Escape, false);
+            Application.platform = platform;
+        }
+        FrameLoop.RunFrames(2);
+        Assert.Null(UIManager.GetUIByUIInfo(2200));
+        Assert.True(PlayerScene.IsShown("LoginUI"));
+    }
 }
