@@ -9,8 +9,6 @@ public class HudAndRoleTests
     public void MainHudAsksTheServerAndSlidesForPopups()
     {
         TestGame.EnterGame();
-        GameObject prefab = Resources.Load<GameObject>("UI/NewMainUI");
-        while (prefab.GetComponents<TweenAlpha>().Length < 2) prefab.AddComponent<TweenAlpha>(); // fade out, fade in
         TestGame.Drain();
         NewMianUIControlLogic hud = TestGame.Show<NewMianUIControlLogic>(28);
         try
@@ -131,6 +129,31 @@ public class HudAndRoleTests
         finally
         {
             UIManager.CloseUI(UIInfo.LoadingWindow);
+            UIManager.CloseUI(90);
+        }
+    }
+
+    [Fact]
+    public void EnteringTheWorldLoadsTheRoleSceneUnderTheHud()
+    {
+        AttributeList attr = SelectRole("{\"CharGuid\":1001,\"CharName\":\"Alice\",\"CharLvl\":50,\"CharMenPai\":10,\"CharSex\":2}");
+        try
+        {
+            TestGame.Drain();
+            TestGame.Click(attr.m_lstUIButton[1]);
+            Assert.NotNull(TestGame.Next("CG_SelectRole"));
+            TestGame.Send("GC_SyncMainPlayer {\"Guid\":1001,\"RoleName\":\"Alice\",\"Level\":50,\"MenPai\":10,\"Sex\":2,\"CombatValue\":1,\"VipLvl\":3,\"SceneId\":4}");
+            Assert.True(TestGame.RunUntil(() => PlayerScene.IsShown("NewMainUI") && !PlayerScene.IsShown("UILoading")));
+            Assert.Equal(4, GameManager.gameManager.RunningScene);
+            Assert.Equal(4, GameManager.gameManager.PlayerDataPool.CurSceneClassId);
+            Assert.True(UIManager.ShowUI(UIInfo.Notice));
+            Assert.True(TestGame.RunUntil(() => PlayerScene.IsShown("PlacardUI")));
+            Assert.Equal("Local", GameManager.gameManager.LoginInfo.AccData.m_strServerName);
+        }
+        finally
+        {
+            UIManager.CloseUI(UIInfo.Notice);
+            UIManager.CloseUI(28);
             UIManager.CloseUI(90);
         }
     }

@@ -1,9 +1,10 @@
 using System;
+using Games.GlobeDefine;
 using Games.LogicObj;
 using Shark;
 using UnityEngine;
 
-/// <summary>The main player entering the world: the public tables are read on the first entry; makes its object when there is none and fills its attributes.</summary>
+/// <summary>The main player entering the world: the public tables are read on the first entry; makes its object when there is none and fills its attributes; the entry after the role selection loads the role's scene.</summary>
 public class GC_SyncMainPlayerHandler
 {
     public static void Execute(object msg)
@@ -45,5 +46,10 @@ public class GC_SyncMainPlayerHandler
         PlayerPreferenceData.RoleName = data.RoleName;
         PlayerPreferenceData.LastLevel = data.Level;
         CEventManager.Instance.FireEvent(EEventType.Event_UpdateMainPlayerLevel);
+        if (LoadingWindow.IsFirst && data.SceneIdSpecified)
+        {
+            LoadingWindow.IsFirst = false;
+            LoadingWindow.LoadScene((GameDefine_Globe.SCENE_DEFINE)data.SceneId);
+        }
     }
 }

@@ -1,6 +1,6 @@
 namespace Shark
 {
-    /// <summary>The main player as it enters the world: who it is and the attributes the HUD and the settings show.</summary>
+    /// <summary>The main player as it enters the world: who it is, the attributes the HUD and the settings show, and the scene (Tab_SceneClass id) it is in.</summary>
     [global::ProtoBuf.ProtoContract()]
     [Message(2305)]
     public class GC_SyncMainPlayer
@@ -84,5 +84,15 @@ namespace Shark
             set { _ServerId = value; ServerIdHasVal = true; }
         }
         public bool ServerIdSpecified { get { return ServerIdHasVal; } }
+
+        private bool SceneIdHasVal = false;
+        public int _SceneId;
+        [global::ProtoBuf.ProtoMember(9, IsRequired = false)]
+        public int SceneId
+        {
+            get { return _SceneId; }
+            set { _SceneId = value; SceneIdHasVal = true; }
+        }
+        public bool SceneIdSpecified { get { return SceneIdHasVal; } }
     }
 }

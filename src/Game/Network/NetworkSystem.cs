@@ -87,6 +87,8 @@ namespace Shark
                 return;
             }
             m_LastConnectTime = now;
+            GameManager.gameManager.LoginInfo.AccData.m_nServerId = servers[0].Id;
+            GameManager.gameManager.LoginInfo.AccData.m_strServerName = servers[0].Name;
             try
             {
                 Connect(servers[0].IP, servers[0].Port);

@@ -4,7 +4,8 @@ using UnityEngine;
 /// <summary>
 /// Fills the blank prefabs that the engine stand-in makes where no art exists: each gets an AttributeList of blank child
 /// widgets, a fixed generous number per list, so that a panel reads every index it uses; the blank children get theirs
-/// when a component asks. A placeholder named after a MonoBehaviour of the game carries that behaviour.
+/// when a component asks. A placeholder named after a MonoBehaviour of the game carries that behaviour, and
+/// every placeholder its fade-out and fade-in TweenAlpha.
 /// </summary>
 public static class UIPlaceholder
 {
@@ -63,6 +64,10 @@ public static class UIPlaceholder
             go.AddComponent(named);
         }
         Fill(go, true);
+        for (int i = 0; i < 2; i++) // a window fades out and in by the two TweenAlpha on its own object
+        {
+            go.AddComponent<TweenAlpha>().enabled = false;
+        }
     }
 
     // a window's blank objects each sit in a holder of their own, as art keeps a list item template in its grid;

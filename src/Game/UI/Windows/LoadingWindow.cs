@@ -8,7 +8,7 @@ public class LoadingWindow : ComponentBase
     public static bool IsFirst;
 
     // Loads a scene behind the loading window: the next frame the scene runs, its load end is handled and the window closes;
-    // the login scene shows the login window.
+    // the login scene shows the login window, any other the main HUD.
     public static void LoadScene(GameDefine_Globe.SCENE_DEFINE scene)
     {
         UIManager.ShowUI(UIInfo.LoadingWindow);
@@ -27,11 +27,16 @@ public class LoadingWindow : ComponentBase
     {
         yield return null;
         GameManager.gameManager.RunningScene = nSceneId;
+        GameManager.gameManager.PlayerDataPool.CurSceneClassId = nSceneId;
         GameManager.gameManager.OnSceneLoadEnd();
         UIManager.CloseUI(UIInfo.LoadingWindow);
         if (nSceneId == (int)GameDefine_Globe.SCENE_ID.SCENEID_LOGIN)
         {
             UIManager.ShowUI(UIInfo.LoginUI);
+        }
+        else
+        {
+            UIManager.ShowUI(28); // the main HUD, NewMainUI
         }
     }
 }
