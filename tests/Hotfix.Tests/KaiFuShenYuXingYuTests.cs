@@ -35,20 +35,50 @@ public class KaiFuShenYuXingYuTests
     }
 
     [Fact]
-    public void KaiFuBoardCountsDownAndReviewIsAskedAndClaimed()
+    public void KaiFuRankingOfAShorterTabHidesTheRowsLeftOver()
+    {
+        Config();
+        var ui = TestGame.Show<KaiFuActivityUI>(313);
+        Transform grid = ui.GetAttrList().m_lstGameObj[6].transform;
+        Func<int> shown = () => Enumerable.Range(0, grid.childCount).Count(i => grid.GetChild(i).gameObject.activeSelf);
+        try
+        {
+            foreach (int[] rank in new[] { new[] { 101, 7, 8, 9 }, new[] { 102, 7, 8 } })
+            {
+                TestGame.Send("GC_UpdateKaiFuPaiHangRank {\"RankId\":" + rank[0] + ",\"Rank\":{\"RankList\":["
+                    + string.Join(",", rank.Skip(1).Select(g => "{\"Guid\":" + g + ",\"IntParam1\":60}")) + "]}}");
+                TestGame.Click(Buttons(ui)[3]);
+                Assert.Equal(rank.Length - 1, shown());
+            }
+        }
+        finally
+        {
+            UIManager.CloseUI(313);
+        }
+    }
+
+    [Fact]
+    public void KaiFuBoardCountsDownOpensTheNoticeAndReviewIsAskedAndClaimed()
     {
         TestGame.EnterGame();
         var cfg = (HotFixCfg)typeof(HotfixCfgMgr).GetField("mHotFixCfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Singleton<HotfixCfgMgr>.Instance);
         cfg.OpenSvrTime = DateTime.Now.AddSeconds(2 * 86400 + 3 * 3600 + 4 * 60 + 30).ToString("yyMMddHHmmss");
         try
         {
+            UIManager.ShowUI(UIInfo.LoginUI); // the board shows over the login
             var board = TestGame.Show<KaiFuBoardLogic>(858);
             Assert.True(TestGame.RunUntil(() => Labels(board)[0].text == "02"));
             Assert.Equal("03", Labels(board)[1].text);
             Assert.Equal("04", Labels(board)[2].text);
+            TestGame.Click(Buttons(board)[2]);
+            Assert.True(TestGame.RunUntil(() => PlayerScene.IsShown("PlacardUI")));
+        }
+        finally
+        {
+            cfg.OpenSvrTime = null;
+            UIManager.CloseUI(UIInfo.Notice);
             UIManager.CloseUI(858);
         }
-        finally { cfg.OpenSvrTime = null; }
 
         var logs = new List<string>();
         Application.LogCallback onLog = (c, s, t) => logs.Add(c);

@@ -493,6 +493,7 @@ public class KaiFuActivityUI : ComponentBase
                 index++;
             }
         }
+        UITool.SetChildActiveFalse(index, m_RankGrid.transform);
 
 
         m_RankInfo.transform.Find("1").gameObject.SetActive(true);
