@@ -59,16 +59,19 @@ public class KaiFuShenYuXingYuTests
         UIManager.CloseUI(859);
 
         TestGame.Send("GC_UpdateMissionData {\"Ids\":[2901],\"Values\":[0]}");
-        var panel = TestGame.SubPanel<ReviewPanelLogic>("ReviewRewardPanel");
-        var go = panel.GetAttrList().m_lstGameObj;
-        Assert.Equal(2, go[0].transform.childCount);
-        TestGame.Drain();
-        TestGame.Click(go[2].GetComponent<UIButton>());
-        Assert.Equal("{}", TestGame.Next("CG_StoreReview_Ask"));
-        TestGame.Send("GC_UpdateMissionData {\"Ids\":[2901],\"Values\":[1]}");
-        Assert.False(go[2].activeSelf);
-        Assert.True(go[3].activeSelf);
-        UnityEngine.Object.Destroy(panel.gameObject);
+        var ui = TestGame.Show<OperationActivityUILogic>(3142);
+        try
+        {
+            var go = ComponentFactory.Inst.GetComponent<ReviewPanelLogic>(ui.transform.Find("ReviewRewardPanel").gameObject).GetAttrList().m_lstGameObj;
+            Assert.Equal(2, go[0].transform.childCount);
+            TestGame.Drain();
+            TestGame.Click(go[2].GetComponent<UIButton>());
+            Assert.Equal("{}", TestGame.Next("CG_StoreReview_Ask"));
+            TestGame.Send("GC_UpdateMissionData {\"Ids\":[2901],\"Values\":[1]}");
+            Assert.False(go[2].activeSelf);
+            Assert.True(go[3].activeSelf);
+        }
+        finally { UIManager.CloseUI(3142); }
     }
 
     [Fact]

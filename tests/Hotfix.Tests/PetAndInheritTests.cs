@@ -80,7 +80,13 @@ public class PetAndInheritTests
         Object.Destroy(ui.gameObject);
     }
 
-    static GameObject Blank(string prefab) => Object.Instantiate(Resources.Load<GameObject>("UI/" + prefab));
+    // Window TheInheritUI (3143) opened and its first chapter clicked: the chapter's missions.
+    static Transform Missions()
+    {
+        Transform ui = TestGame.Show<TheInheritUI>(3143).transform;
+        UICamera.Click(ui.Find("ChapterGrid").GetChild(0).gameObject);
+        return ui.Find("MissionGrid");
+    }
 
     [Fact]
     public void InheritMissionClaimsAndWindow228BuysAttempts()
@@ -88,17 +94,17 @@ public class PetAndInheritTests
         TestGame.EnterGame();
         Bag("");
         TestGame.Send("GC_SyncAchievementData {\"Achievement\":[{\"Id\":350101,\"Progress\":10,\"Status\":1}]}");
-        GameObject chapter = Blank("TheInheritChapterItem");
-        Tab_TheInherit chosen = null;
-        new TheInheritChapterItem(chapter).Init(0, 1, DataInstance<Tab_TheInherit>.Instance.GetDataById(1), d => chosen = d);
-        UICamera.Click(chapter);
-        Assert.Equal(1, chosen.Id);
-        Transform mission = Blank("TheInheritMissionItem").transform;
-        new TheInheritMissionItem(mission.gameObject).Init(350101, false, false, 0);
-        Assert.Equal("[B8D7FF]（[5FFFB9]10[-][5FFFB9]/10[-]）", mission.Find("NormalState/Num").GetComponent<UILabel>().text);
-        TestGame.Drain();
-        UICamera.Click(mission.Find("NormalState/GetBtn").gameObject);
-        Assert.Equal("{\"Id\":350101}", TestGame.Next("CG_RequestAchievementAward"));
+        try
+        {
+            Transform missions = Missions();
+            Assert.Equal(2, missions.childCount);
+            Transform mission = missions.GetChild(0);
+            Assert.Equal("[B8D7FF]（[5FFFB9]10[-][5FFFB9]/10[-]）", mission.Find("NormalState/Num").GetComponent<UILabel>().text);
+            TestGame.Drain();
+            UICamera.Click(mission.Find("NormalState/GetBtn").gameObject);
+            Assert.Equal("{\"Id\":350101}", TestGame.Next("CG_RequestAchievementAward"));
+        }
+        finally { UIManager.CloseUI(3143); }
 
         TestGame.Send("GC_SyncVipLevel {\"VipLevel\":2}");
         AttributeList ui = TestGame.Show<TipButCopySceneCountLogic>(228).GetAttrList();
@@ -122,13 +128,15 @@ public class PetAndInheritTests
     {
         TestGame.EnterGame();
         TestGame.Send("GC_SyncAchievementData {\"Achievement\":[{\"Id\":350102,\"Progress\":0,\"Status\":0}]}");
-        Transform mission = Blank("TheInheritMissionItem").transform;
-        new TheInheritMissionItem(mission.gameObject).Init(350102, false, false, 0);
-        Assert.False(mission.Find("NormalState/GetBtn").gameObject.activeSelf);
-        UICamera.Click(mission.Find("NormalState").gameObject);
-        FrameLoop.RunFrames(2);
-        Assert.NotNull(UIManager.GetUIByUIInfo(48));
-        UIManager.CloseUI(48);
+        try
+        {
+            Transform mission = Missions().GetChild(1);
+            Assert.False(mission.Find("NormalState/GetBtn").gameObject.activeSelf);
+            UICamera.Click(mission.Find("NormalState").gameObject);
+            FrameLoop.RunFrames(2);
+            Assert.NotNull(UIManager.GetUIByUIInfo(48));
+        }
+        finally { UIManager.CloseUI(48); UIManager.CloseUI(3143); }
 
         TestGame.Send("GC_SyncVipLevel {\"VipLevel\":0}");
         AttributeList ui = TestGame.Show<TipButCopySceneCountLogic>(228).GetAttrList();

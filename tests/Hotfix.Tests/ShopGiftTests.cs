@@ -128,21 +128,24 @@ public class ShopGiftTests
     public void VipTaskClaimsWhenDoneAndOpensItsWindowWhenNot()
     {
         TestGame.EnterGame();
-        TestGame.Send("GC_VipHaoli_Ret {\"Action\":0,\"Param\":0,\"Data\":{\"Data\":[{\"TaskList\":[{\"Status\":0},{\"Status\":1}]}]}}");
-        var item = TestGame.SubPanel<VIPTaskItem>("VIPTaskItem");
-        var row = DataInstance<Tab_VipHaoLi>.Instance.GetDataById(1);
-        item.Init(row, 1, 1);
-        Assert.Equal("(1/1)", item.m_TaskProgress.text);
-        Assert.Equal("Open the special activity", item.m_TaskDesc.text);
-        Assert.True(item.m_RedPoint.activeSelf);
-        TestGame.Drain();
-        UICamera.Click(item.gameObject);
-        Assert.Equal("{\"Action\":2,\"Param\":1}", TestGame.Next("CG_VipHaoli_Ask"));
-        item.Init(row, 1, 0);
-        Assert.Equal("(0/1)", item.m_TaskProgress.text);
-        UICamera.Click(item.gameObject);
-        Assert.True(TestGame.RunUntil(() => PlayerScene.IsShown("SpActivityUI")));
-        UIManager.CloseUI(861);
+        Transform grid = TestGame.Show<VIPLuxuryGifts>(3141).transform.Find("TaskGrid");
+        try
+        {
+            TestGame.Send("GC_VipHaoli_Ret {\"Action\":0,\"Param\":0,\"Data\":{\"Data\":[{\"TaskList\":[{\"Status\":0},{\"Status\":1}]}]}}");
+            var item = ComponentFactory.Inst.GetComponent<VIPTaskItem>(grid.GetChild(1).gameObject);
+            Assert.Equal("(1/1)", item.m_TaskProgress.text);
+            Assert.Equal("Open the special activity", item.m_TaskDesc.text);
+            Assert.True(item.m_RedPoint.activeSelf);
+            TestGame.Drain();
+            UICamera.Click(item.gameObject);
+            Assert.Equal("{\"Action\":2,\"Param\":1}", TestGame.Next("CG_VipHaoli_Ask"));
+            item = ComponentFactory.Inst.GetComponent<VIPTaskItem>(grid.GetChild(0).gameObject);
+            Assert.Equal("(0/1)", item.m_TaskProgress.text);
+            UICamera.Click(item.gameObject);
+            Assert.True(TestGame.RunUntil(() => PlayerScene.IsShown("SpActivityUI")));
+            UIManager.CloseUI(861);
+        }
+        finally { UIManager.CloseUI(3141); }
     }
 
     [Fact]
@@ -165,16 +168,19 @@ public class ShopGiftTests
     {
         TestGame.EnterGame();
         TestGame.Send("GC_ChengZhangLibao_Ret {\"ChengZhangStateList\":[1,2],\"ExtraRewardState\":1}");
-        AttributeList a = Attr(TestGame.SubPanel<GrowGiftPanel>("GrowGiftPanel").transform);
-        Assert.Equal("680", a.m_lstLabel[0].text);
-        Assert.Equal(2, a.m_lstGameObj[3].transform.childCount);
-        Assert.True(a.m_lstGameObj[5].activeSelf);
-        TestGame.Drain();
-        TestGame.Click(a.m_lstUIButton[3]);
-        Assert.Equal("{\"IdData\":2001}", TestGame.Next("CG_ChengZhangLibaoBuyTest_Ask"));
-        TestGame.Click(a.m_lstUIButton[4]);
-        Assert.Equal("{}", TestGame.Next("CG_ChengZhangLibaoAdd_Ask"));
-        UnityEngine.Object.Destroy(a.gameObject);
+        AttributeList a = Attr(TestGame.Show<FuLiDaTingPanel>(3140).transform.Find("GrowGiftPanel"));
+        try
+        {
+            Assert.Equal("680", a.m_lstLabel[0].text);
+            Assert.Equal(2, a.m_lstGameObj[3].transform.childCount);
+            Assert.True(a.m_lstGameObj[5].activeSelf);
+            TestGame.Drain();
+            TestGame.Click(a.m_lstUIButton[3]);
+            Assert.Equal("{\"IdData\":2001}", TestGame.Next("CG_ChengZhangLibaoBuyTest_Ask"));
+            TestGame.Click(a.m_lstUIButton[4]);
+            Assert.Equal("{}", TestGame.Next("CG_ChengZhangLibaoAdd_Ask"));
+        }
+        finally { UIManager.CloseUI(3140); }
     }
 
     [Fact]

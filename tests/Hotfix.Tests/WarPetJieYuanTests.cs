@@ -170,20 +170,25 @@ public class WarPetJieYuanTests
 
             Bag(It(1, 109300030, 1));
             TestGame.Send("GC_SyncLingGangXuLing {\"LevelList\":[0,1,0]}");
-            var item = TestGame.SubPanel<LGAccumlateItem>("LGAccumlateItem");
-            item.Init(1, 1);
-            AttributeList a = item.GetAttrList();
+            Transform tabs = TestGame.Show<LingGangMainUI>(3144).transform.Find("AccumlateGrid");
+            Assert.Equal(3, tabs.childCount);
+            AttributeList a = ComponentFactory.Inst.GetComponent<LGAccumlateItem>(tabs.GetChild(0).gameObject).GetAttrList();
+            AttributeList b = ComponentFactory.Inst.GetComponent<LGAccumlateItem>(tabs.GetChild(1).gameObject).GetAttrList();
             Assert.Equal("Sky XuLing", a.m_lstLabel[0].text);
             Assert.Equal("Lv.0", a.m_lstLabel[1].text);
             Assert.False(a.m_lstSprite[1].enabled);
             Bag(It(1, 109300030, 4));
             TestGame.Send("GC_SyncLingGangXuLing {\"LevelList\":[0,1,0]}");
             Assert.True(a.m_lstSprite[1].enabled);
-            TestGame.Click(a.m_lstGameObj[0].GetComponent<UIToggle>());
-            Assert.Equal(new List<object> { "80/200", 302, 2, "60/200", "page1" }, got);
+            Assert.True(a.m_lstGameObj[1].activeSelf);
+            TestGame.Click(b.m_lstGameObj[0].GetComponent<UIToggle>());
+            Assert.Equal(new List<object> { "80/200", 302, 2, "60/200", "page1", "page2" }, got);
+            Assert.False(a.m_lstGameObj[1].activeSelf);
+            Assert.True(b.m_lstGameObj[1].activeSelf);
         }
         finally
         {
+            UIManager.CloseUI(3144);
             ev.UnRegisterEvent(EEventType.Event_UpdateMainPropertyVitality, vit);
             ev.UnRegisterEvent(EEventType.Event_UpdateLifeSkillPanelByLearn, learned);
             ev.UnRegisterEvent(EEventType.Event_UpdateLifeSkillPanelByMake, made);

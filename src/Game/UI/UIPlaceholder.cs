@@ -35,9 +35,17 @@ public static class UIPlaceholder
         Resources.placeholderCreated += OnPlaceholderCreated;
     }
 
+    // an object of a blank placeholder, or one that a blank answered a child path with (it sits under a marked object)
     public static bool IsBlank(GameObject go)
     {
-        return go != null && go.GetComponent<UIPlaceholderMark>() != null;
+        for (Transform t = go != null ? go.transform : null; t != null; t = t.parent)
+        {
+            if (t.GetComponent<UIPlaceholderMark>() != null)
+            {
+                return true;
+            }
+        }
+        return false;
     }
 
     // The object's AttributeList; a blank object without one is given one first.
