@@ -110,31 +110,39 @@ public class KaiFuShenYuXingYuTests
         TestGame.EnterGame();
         TestGame.Send("GC_SyncXingYuData {\"StarData\":[{\"StarID\":1,\"CurScore\":800,\"Power\":5000,\"StarCraftFightIndex\":1,\"ShareData\":[{\"Guid\":"
             + TestGame.PlayerGuid + ",\"RoleName\":\"Alice\",\"ShareScore\":800,\"Occupation\":1,\"Sex\":1}]}],\"UserReward\":{\"StarStatus\":[{\"StarID\":1,\"StarIDRewardStatus\":1}]},\"MenPiaoNum\":5}");
-        var map = TestGame.SubPanel<XingYuTuPanel>("XingYuTuPanel");
-        Assert.Equal(3, map.StarParent.childCount);
-        Assert.Equal(new Vector3(300, 0, 0), map.StarParent.Find("3").localPosition);
-        TestGame.Drain();
-        TestGame.Click(map.StarParent.Find("1").GetComponent<AttributeList>().m_lstUIButton[0]);
-        Assert.True(TestGame.RunUntil(() => Labels(info())[1].text == "800/1000"));
-        Assert.Equal("Alice", Labels(info())[0].text);
-        var go = info().GetAttrList().m_lstGameObj;
-        TestGame.Click(go[5].GetComponent<UIButton>());
-        Assert.Equal("{\"StarID\":1}", TestGame.Next("CG_XingYuJiJie_Ask"));
-        TestGame.Click(go[4].GetComponent<UIButton>());
-        Assert.Equal("{\"StarID\":1}", TestGame.Next("CG_XingYuEnterCopy_Ask"));
-        TestGame.Click(go[2].GetComponent<UIButton>());
-        Assert.Equal("{\"RewardType\":1,\"Id\":1}", TestGame.Next("CG_XingYuReward_Ask"));
-        TestGame.Click(go[11].GetComponent<UIButton>());
-        TestGame.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.MessageBox) != null);
-        TestGame.Click(UIManager.GetUIByUIInfo(UIInfo.MessageBox).GetComponent<AttributeList>().m_lstUIButton[0]);
-        Assert.Equal("{\"CopySceneId\":1,\"Type\":1}", TestGame.Next("CG_MopUpCopyScene_Ask"));
-        UIManager.CloseUI(UIInfo.XingYuTuStarInfoPanel);
+        TestGame.Show<XingYuSceneSelect>(3124);
+        try
+        {
+            Assert.Equal(3, map().StarParent.childCount);
+            Assert.Equal(new Vector3(300, 0, 0), map().StarParent.Find("3").localPosition);
+            TestGame.Drain();
+            TestGame.Click(map().StarParent.Find("1").GetComponent<AttributeList>().m_lstUIButton[0]);
+            Assert.True(TestGame.RunUntil(() => Labels(info())[1].text == "800/1000"));
+            Assert.Equal("Alice", Labels(info())[0].text);
+            var go = info().GetAttrList().m_lstGameObj;
+            TestGame.Click(go[5].GetComponent<UIButton>());
+            Assert.Equal("{\"StarID\":1}", TestGame.Next("CG_XingYuJiJie_Ask"));
+            TestGame.Click(go[4].GetComponent<UIButton>());
+            Assert.Equal("{\"StarID\":1}", TestGame.Next("CG_XingYuEnterCopy_Ask"));
+            TestGame.Click(go[2].GetComponent<UIButton>());
+            Assert.Equal("{\"RewardType\":1,\"Id\":1}", TestGame.Next("CG_XingYuReward_Ask"));
+            TestGame.Click(go[11].GetComponent<UIButton>());
+            TestGame.RunUntil(() => UIManager.GetUIByUIInfo(UIInfo.MessageBox) != null);
+            TestGame.Click(UIManager.GetUIByUIInfo(UIInfo.MessageBox).GetComponent<AttributeList>().m_lstUIButton[0]);
+            Assert.Equal("{\"CopySceneId\":1,\"Type\":1}", TestGame.Next("CG_MopUpCopyScene_Ask"));
+            UIManager.CloseUI(UIInfo.XingYuTuStarInfoPanel); // the selection comes back, with a map of its own
 
-        TestGame.Send("GC_XingYuOccupyStar {\"Star\":{\"StarID\":2,\"RewardStatus\":1}}");
-        Assert.True(map.StarParent.Find("2").GetComponent<AttributeList>().m_lstGameObj[0].activeSelf);
-        UnityEngine.Object.Destroy(map.gameObject);
+            TestGame.Send("GC_XingYuOccupyStar {\"Star\":{\"StarID\":2,\"RewardStatus\":1}}");
+            Assert.True(map().StarParent.Find("2").GetComponent<AttributeList>().m_lstGameObj[0].activeSelf);
+        }
+        finally
+        {
+            UIManager.CloseUI(3124);
+        }
     }
 
+    // the star map of the XingYu copy selection (3124)
+    static XingYuTuPanel map() => ComponentFactory.Inst.GetComponent<XingYuTuPanel>(UIManager.GetUIByUIInfo(3124).transform.Find("XingYuTuPanel").gameObject);
     static XingYuTuStarInfoPanel info() => ComponentFactory.Inst.GetComponent<XingYuTuStarInfoPanel>(UIManager.GetUIByUIInfo(UIInfo.XingYuTuStarInfoPanel));
 
     [Fact]
@@ -149,6 +157,15 @@ public class KaiFuShenYuXingYuTests
         Config(ago: 6 * Day);
         TestGame.Send("GC_SyncMaiDianStarSoul {" + suits + "}");
         Assert.Equal(new[] { 1, 3 }, pool.SuitList.Select(x => x.Id));
+
+        // the star-soul window (3125): a button per suit, the first selected, without red point while the bag has no stone
+        Transform grid = TestGame.Show<MaiDianStarSoulUILogic>(3125).GetAttrList().m_lstGameObj[0].transform;
+        AttributeList first = grid.Find("1").GetComponent<AttributeList>();
+        Assert.Equal("Azure Dragon", first.m_lstLabel[0].text);
+        Assert.True(first.m_lstGameObj[0].activeSelf);
+        Assert.False(first.m_lstGameObj[1].activeSelf);
+        Assert.False(grid.Find("3").GetComponent<AttributeList>().m_lstGameObj[0].activeSelf);
+        UIManager.CloseUI(3125);
 
         var tip = TestGame.Show<MaiDianStarSoulChuZhanTip>(UIInfo.MaiDianStarSoulChuZhanTip);
         CEventManager.Instance.FireEvent<int, int>(EEventType.Event_MaiDianStarSoulChuZhanInit, 1, 0);

@@ -29,10 +29,12 @@ public class LingBaoSoulPowerTests
         GameManager.gameManager.MessagtTipManager.CleanUp();
     }
 
+    // the artifact window (3120) with its LingBao panel
     static AttributeList LingBaoPanel(int money, params int[] bag)
     {
         LingBaoData(money, bag);
-        return TestGame.SubPanel<LingBaoPanel>("LingBaoPanel").GetAttrList();
+        GameObject panel = TestGame.Show<ArtifactUILogic>(3120).transform.Find("LingBaoPanel").gameObject;
+        return ComponentFactory.Inst.GetComponent<LingBaoPanel>(panel).GetAttrList();
     }
 
     // clicks a lingbao of the list: "type/ChildList/id"
@@ -46,41 +48,53 @@ public class LingBaoSoulPowerTests
     public void LingBaoPanelLevelsUpTheSelectedLingBao()
     {
         AttributeList ui = LingBaoPanel(5000);
-        Select(ui, "1/ChildList/11");
-        Assert.Equal("Jade Seal", ui.m_lstLabel[0].text);
-        Assert.Equal("1", ui.m_lstLabel[3].text);
-        Assert.Equal("1%", ui.m_lstLabel[7].text);
-        TestGame.Drain();
-        TestGame.Click(ui.m_lstUIButton[6]);
-        Assert.Equal("{\"Id\":11}", TestGame.Next("CG_LingBaoLevelUp_Ask"));
-        TestGame.Send("GC_LingBaoLevelUp_Ret {\"Unit\":{\"Id\":11,\"Level\":2}}");
-        Assert.Equal("2", ui.m_lstLabel[3].text);
-        Assert.Equal("2%", ui.m_lstLabel[7].text);
-        Assert.Equal(2, Pool.LingBaoData.GetLingBaoUnitById(11).Level);
-        Object.Destroy(ui.gameObject);
+        try
+        {
+            Select(ui, "1/ChildList/11");
+            Assert.Equal("Jade Seal", ui.m_lstLabel[0].text);
+            Assert.Equal("1", ui.m_lstLabel[3].text);
+            Assert.Equal("1%", ui.m_lstLabel[7].text);
+            TestGame.Drain();
+            TestGame.Click(ui.m_lstUIButton[6]);
+            Assert.Equal("{\"Id\":11}", TestGame.Next("CG_LingBaoLevelUp_Ask"));
+            TestGame.Send("GC_LingBaoLevelUp_Ret {\"Unit\":{\"Id\":11,\"Level\":2}}");
+            Assert.Equal("2", ui.m_lstLabel[3].text);
+            Assert.Equal("2%", ui.m_lstLabel[7].text);
+            Assert.Equal(2, Pool.LingBaoData.GetLingBaoUnitById(11).Level);
+        }
+        finally
+        {
+            UIManager.CloseUI(3120);
+        }
     }
 
     [Fact]
     public void LingBaoUnlockAndLevelUpRefuseWithATipWhenShort()
     {
         AttributeList ui = LingBaoPanel(5000, 103000421, 2);
-        Select(ui, "2/ChildList/21");
-        Bag(103000421, 1);
-        TestGame.Click(ui.m_lstUIButton[1]);
-        Assert.Equal("Not enough items to unlock this lingbao", GameManager.gameManager.MessagtTipManager.LastTip);
-        Bag(103000421, 2);
-        TestGame.Drain();
-        TestGame.Click(ui.m_lstUIButton[1]);
-        Assert.Equal("{\"Id\":21}", TestGame.Next("CG_UnlockLingBao_Ask"));
-        TestGame.Send("GC_UnlockLingBao_Ret {\"Unit\":{\"Id\":21,\"Level\":1}}");
-        Assert.NotNull(Pool.LingBaoData.GetLingBaoUnitById(21));
+        try
+        {
+            Select(ui, "2/ChildList/21");
+            Bag(103000421, 1);
+            TestGame.Click(ui.m_lstUIButton[1]);
+            Assert.Equal("Not enough items to unlock this lingbao", GameManager.gameManager.MessagtTipManager.LastTip);
+            Bag(103000421, 2);
+            TestGame.Drain();
+            TestGame.Click(ui.m_lstUIButton[1]);
+            Assert.Equal("{\"Id\":21}", TestGame.Next("CG_UnlockLingBao_Ask"));
+            TestGame.Send("GC_UnlockLingBao_Ret {\"Unit\":{\"Id\":21,\"Level\":1}}");
+            Assert.NotNull(Pool.LingBaoData.GetLingBaoUnitById(21));
 
-        Select(ui, "1/ChildList/11");
-        Money(3, 0);
-        TestGame.Click(ui.m_lstUIButton[6]);
-        Assert.Equal("Not enough money to level up", GameManager.gameManager.MessagtTipManager.LastTip);
-        Assert.Null(TestGame.Next("CG_LingBaoLevelUp_Ask"));
-        Object.Destroy(ui.gameObject);
+            Select(ui, "1/ChildList/11");
+            Money(3, 0);
+            TestGame.Click(ui.m_lstUIButton[6]);
+            Assert.Equal("Not enough money to level up", GameManager.gameManager.MessagtTipManager.LastTip);
+            Assert.Null(TestGame.Next("CG_LingBaoLevelUp_Ask"));
+        }
+        finally
+        {
+            UIManager.CloseUI(3120);
+        }
     }
 
     [Fact]

@@ -30,15 +30,14 @@ public class ShopGiftTests
         Assert.Equal(47, bag.GetCanContainerSize());
     }
 
-    // the shop sub-panel, tab 0 clicked, its goods from the server: 1000001 for 10 yuanbao, 1000002 for 100 gold at 80%
+    // the shop window with its trade panel, which asks for the goods of its first tab; from the server: 1000001 for 10 yuanbao, 1000002 for 100 gold at 80%
     static AttributeList OpenShop()
     {
         TestGame.EnterGame();
-        AttributeList a = Attr(TestGame.SubPanel<ShopChengPanel>("ShopChengPanel").transform);
+        TestGame.Drain();
+        AttributeList a = Attr(TestGame.Show<ShopTabLogic>(UIInfo.ShopUI).transform.Find("ShopChengPanel"));
         Transform tab = a.m_lstGameObj[3].transform.GetChild(0);
         Assert.Equal("Limited", Label(tab.gameObject, "InactiveBtn/Label"));
-        TestGame.Drain();
-        UICamera.Click(tab.Find("InactiveBtn").gameObject);
         Assert.Equal("{\"ShopId\":1}", TestGame.Next("CG_RequestShopGoods"));
         TestGame.Send("GC_ShopGoods_Ret {\"ShopId\":1,\"Goods\":[{\"GoodsId\":1000001,\"ItemId\":20001,\"Price\":10,\"MoneyType\":1,\"Count\":-1},{\"GoodsId\":1000002,\"ItemId\":20002,\"Price\":100,\"MoneyType\":0,\"Discount\":8,\"Count\":3}],\"RefreshType\":1,\"RefreshTime\":1200,\"CanRefreshByHand\":true,\"RefreshMoneyType\":1,\"RefreshMoneyNum\":20}");
         return a;
@@ -47,40 +46,52 @@ public class ShopGiftTests
     [Fact]
     public void ShopBuysTheChosenQuantityAfterConfirmAndRefreshes()
     {
-        AttributeList a = OpenShop();
-        Transform goods = a.m_lstGameObj[7].transform;
-        Assert.Equal("1000001", goods.GetChild(0).name);
-        Assert.Equal("80", Label(goods.GetChild(1).gameObject, "LabelMoney"));
-        TestGame.Click(a.m_lstUIButton[6]);
-        TestGame.Click(a.m_lstUIButton[6]);
-        Assert.Equal("3", Label(a.m_lstGameObj[12], "Amount/UIInput/LabelNum"));
-        Money(1, 1000);
-        TestGame.Click(a.m_lstUIButton[8]);
-        Assert.True(PlayerScene.IsShown("MessageBox"));
-        TestGame.Click(Win(UIInfo.MessageBox).m_lstUIButton[0]);
-        Assert.Equal("{\"shopItemId\":1000001,\"shopItemNum\":3,\"moneyType\":1}", TestGame.Next("CG_ShopBuy_Ask"));
-        TestGame.Click(a.m_lstUIButton[4]);
-        Assert.Equal("{\"ShopTypeId\":1}", TestGame.Next("CG_ShopRefresh_Ask"));
-        TestGame.Send("GC_ShopBuy_Ret {\"Succ\":true,\"ShopItemId\":1000002,\"Count\":0}");
-        Assert.True(goods.GetChild(1).Find("SoldOut").gameObject.activeSelf);
-        UnityEngine.Object.Destroy(a.gameObject);
+        try
+        {
+            AttributeList a = OpenShop();
+            Transform goods = a.m_lstGameObj[7].transform;
+            Assert.Equal("1000001", goods.GetChild(0).name);
+            Assert.Equal("80", Label(goods.GetChild(1).gameObject, "LabelMoney"));
+            TestGame.Click(a.m_lstUIButton[6]);
+            TestGame.Click(a.m_lstUIButton[6]);
+            Assert.Equal("3", Label(a.m_lstGameObj[12], "Amount/UIInput/LabelNum"));
+            Money(1, 1000);
+            TestGame.Click(a.m_lstUIButton[8]);
+            Assert.True(PlayerScene.IsShown("MessageBox"));
+            TestGame.Click(Win(UIInfo.MessageBox).m_lstUIButton[0]);
+            Assert.Equal("{\"shopItemId\":1000001,\"shopItemNum\":3,\"moneyType\":1}", TestGame.Next("CG_ShopBuy_Ask"));
+            TestGame.Click(a.m_lstUIButton[4]);
+            Assert.Equal("{\"ShopTypeId\":1}", TestGame.Next("CG_ShopRefresh_Ask"));
+            TestGame.Send("GC_ShopBuy_Ret {\"Succ\":true,\"ShopItemId\":1000002,\"Count\":0}");
+            Assert.True(goods.GetChild(1).Find("SoldOut").gameObject.activeSelf);
+        }
+        finally
+        {
+            UIManager.CloseUI(UIInfo.ShopUI);
+        }
     }
 
     [Fact]
     public void ShopRefusesWithoutEnoughMoney()
     {
-        AttributeList a = OpenShop();
-        Money(0, 0);
-        Money(1, 5);
-        TestGame.Click(a.m_lstUIButton[8]);
-        Assert.Equal("Not enough YuanBao.", Tip);
-        Assert.False(PlayerScene.IsShown("MessageBox"));
-        UICamera.Click(a.m_lstGameObj[7].transform.GetChild(1).gameObject);
-        TestGame.Click(a.m_lstUIButton[8]);
-        FrameLoop.RunFrames(2);
-        Assert.True(PlayerScene.IsShown("BuyBoxPanel"));
-        UIManager.CloseUI(20);
-        UnityEngine.Object.Destroy(a.gameObject);
+        try
+        {
+            AttributeList a = OpenShop();
+            Money(0, 0);
+            Money(1, 5);
+            TestGame.Click(a.m_lstUIButton[8]);
+            Assert.Equal("Not enough YuanBao.", Tip);
+            Assert.False(PlayerScene.IsShown("MessageBox"));
+            UICamera.Click(a.m_lstGameObj[7].transform.GetChild(1).gameObject);
+            TestGame.Click(a.m_lstUIButton[8]);
+            FrameLoop.RunFrames(2);
+            Assert.True(PlayerScene.IsShown("BuyBoxPanel"));
+        }
+        finally
+        {
+            UIManager.CloseUI(20);
+            UIManager.CloseUI(UIInfo.ShopUI);
+        }
     }
 
     static void SendGifts(long end) => TestGame.Send("GC_ZiXuanLiBao_Ret {\"libaoList\":[{\"status\":0,\"id\":1}],\"endTime\":" + end + "}");

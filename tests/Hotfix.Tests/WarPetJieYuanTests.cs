@@ -120,29 +120,36 @@ public class WarPetJieYuanTests
         Bag(It(3, 109300020, 1));
         TestGame.Send("GC_SyncJieYuanData {\"ItemList\":[{\"Guid\":11,\"Id\":7001},{\"Guid\":12,\"Id\":7001}],\"StrengthenLevel\":[3,0]}");
         TestGame.Drain();
-        var p = TestGame.SubPanel<JieYuanCompoundPanel>("JieYuanCompoundPanel");
-        p.Init(new List<Tab_ItemCompoundType> { DataInstance<Tab_ItemCompoundType>.Instance.GetDataById(901) });
-        AttributeList a = p.GetAttrList();
-        Assert.Equal("Dusk Bead", a.m_lstLabel[0].text);
-        Assert.Equal("[ff5d6b]2[-]/3", a.m_lstLabel[1].text);
-        TestGame.Click(a.m_lstUIButton[0]);
-        Assert.Equal("Not enough materials to compound.", Tip);
+        try
+        {
+            // the JieYuan window (3121) gives its compound panel the JieYuan compound types
+            AttributeList a = TestGame.Show<JieYuanMainUI>(3121).transform.Find("JieYuanCompoundPanel").GetComponent<AttributeList>();
+            Assert.Equal("Dusk Bead", a.m_lstLabel[0].text);
+            Assert.Equal("[ff5d6b]2[-]/3", a.m_lstLabel[1].text);
+            TestGame.Click(a.m_lstUIButton[0]);
+            Assert.Equal("Not enough materials to compound.", Tip);
 
-        TestGame.Send("GC_SyncJieYuanData {\"ItemList\":[{\"Guid\":10,\"Id\":7001,\"IsEquiped\":true},{\"Guid\":11,\"Id\":7001},{\"Guid\":12,\"Id\":7001},{\"Guid\":13,\"Id\":7001}],\"StrengthenLevel\":[3,0]}");
-        Assert.Equal("[fbffff]3[-]/3", a.m_lstLabel[1].text);
-        TestGame.Click(a.m_lstUIButton[0]);
-        Assert.Equal("{\"GuidList\":[11,12,13],\"TargetId\":90101}", TestGame.Next("CG_JieYuanCompound_Ask"));
-        TestGame.Send("GC_JieYuanCompound_Ret {\"DelGuidList\":[11,12,13],\"AddItemList\":[{\"Guid\":20,\"Id\":7002}]}");
-        Assert.Equal("[ff5d6b]0[-]/3", a.m_lstLabel[1].text);
-        Assert.Equal(1, Pool.JieYuanData.GetJieYuanItemCountById(7002));
+            TestGame.Send("GC_SyncJieYuanData {\"ItemList\":[{\"Guid\":10,\"Id\":7001,\"IsEquiped\":true},{\"Guid\":11,\"Id\":7001},{\"Guid\":12,\"Id\":7001},{\"Guid\":13,\"Id\":7001}],\"StrengthenLevel\":[3,0]}");
+            Assert.Equal("[fbffff]3[-]/3", a.m_lstLabel[1].text);
+            TestGame.Click(a.m_lstUIButton[0]);
+            Assert.Equal("{\"GuidList\":[11,12,13],\"TargetId\":90101}", TestGame.Next("CG_JieYuanCompound_Ask"));
+            TestGame.Send("GC_JieYuanCompound_Ret {\"DelGuidList\":[11,12,13],\"AddItemList\":[{\"Guid\":20,\"Id\":7002}]}");
+            Assert.Equal("[ff5d6b]0[-]/3", a.m_lstLabel[1].text);
+            Assert.Equal(1, Pool.JieYuanData.GetJieYuanItemCountById(7002));
 
-        var row = TestGame.SubPanel<JieYuanLevelUpUnit>("JieYuanLevelUpUnit");
-        row.SetJieYuanLevelUpUnit(new SMDJieYuanItemUnit { Guid = 20, Id = 7002 });
-        Assert.Equal("Dusk Bead", row.GetAttrList().m_lstLabel[0].text);
-        Assert.Equal("Max", row.GetAttrList().m_lstLabel[1].text);
-        var tip = TestGame.SubPanel<JieYuanFenJieTip>("JieYuanFenJieTip");
-        tip.InitFenJie(DataInstance<Tab_JieYuanBase>.Instance.GetDataById(7002));
-        Assert.Equal("30", Label(tip.GetAttrList().m_lstGameObj[0]));
+            // the level-up window (3122) has a row per item worn, the decompose window (3123) the yield of the first of the bag
+            AttributeList row = TestGame.Show<JieYuanLevelUpUI>(3122).GetAttrList().m_lstGameObj[0].transform.Find("10").GetComponent<AttributeList>();
+            Assert.Equal("Dawn Bead", row.m_lstLabel[0].text);
+            Assert.Equal("Max", row.m_lstLabel[1].text);
+            AttributeList tip = TestGame.Show<JieYuanDecomposeUI>(3123).transform.Find("JieYuanFenJieTip").GetComponent<AttributeList>();
+            Assert.Equal("30", Label(tip.m_lstGameObj[0]));
+        }
+        finally
+        {
+            UIManager.CloseUI(3121);
+            UIManager.CloseUI(3122);
+            UIManager.CloseUI(3123);
+        }
     }
 
     [Fact]

@@ -16,6 +16,12 @@ public class JieYuanData
         get { return m_StrengthenLevel; }
     }
 
+    /// <summary>The JieYuan items, worn (IsEquiped) or in the bag.</summary>
+    public List<SMDJieYuanItemUnit> Items
+    {
+        get { return m_Items; }
+    }
+
     /// <summary>Index of the compound type the compound panel opens on (-1 none).</summary>
     public int CurrentItemId { get; set; }
 

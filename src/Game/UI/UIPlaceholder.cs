@@ -15,10 +15,11 @@ public static class UIPlaceholder
     public const int SpriteCount = 32;
     public const int TextureCount = 16;
 
-    // What a blank object of m_lstGameObj carries: the widgets and containers that panels look up on such objects.
+    // What a blank object of m_lstGameObj carries: the widgets and containers that panels look up on such objects (a grid
+    // or table, which lays its children out as it starts, only when a panel asks for it).
     private static readonly Type[] s_BlankObjectWidgets =
     {
-        typeof(UILabel), typeof(UISprite), typeof(UITexture), typeof(UIButton), typeof(UIGrid), typeof(UITable),
+        typeof(UILabel), typeof(UISprite), typeof(UITexture), typeof(UIButton),
         typeof(UIPanel), typeof(UIScrollView), typeof(UIProgressBar), typeof(TweenPosition), typeof(TweenAlpha), typeof(UIInput),
         typeof(UICustomWrapContent),
     };
@@ -35,12 +36,14 @@ public static class UIPlaceholder
         Resources.placeholderCreated += OnPlaceholderCreated;
     }
 
+    // a placeholder's object, or a child that the placeholder answered a path with
     public static bool IsBlank(GameObject go)
     {
-        return go != null && go.GetComponent<UIPlaceholderMark>() != null;
+        return go != null && go.GetComponentInParent<UIPlaceholderMark>() != null;
     }
 
-    // The object's AttributeList; a blank object without one is given one first.
+    // The object's AttributeList; a blank object without one is given one first (a child answered by path is a part of
+    // its window, a sub-panel, whose objects sit in holders as the window's do).
     public static AttributeList GetAttrList(GameObject go)
     {
         if (go == null)
@@ -50,7 +53,7 @@ public static class UIPlaceholder
         AttributeList attrList = go.GetComponent<AttributeList>();
         if (attrList == null && IsBlank(go))
         {
-            attrList = Fill(go, false);
+            attrList = Fill(go, go.GetComponent<UIPlaceholderMark>() == null);
         }
         return attrList;
     }
