@@ -1362,6 +1362,7 @@ public class NewMianUIControlLogic : ComponentBase
         GameObject skillRootObj = NGUITools.AddChild(m_BottomRightRoot, m_BottomRight_SkillUI);
         ResetObjName(skillRootObj);
         CheckAndAddComp<SkillBarLogic>(skillRootObj, true);
+        CheckAndAddComp<BottomRightMenuLogic>(skillRootObj, true);
         m_BottomRightDict.Add(190, skillRootObj);
         
         GameObject noticeObj = NGUITools.AddChild(m_BottomRightRoot, m_BottomRight_Notice);

@@ -1,4 +1,5 @@
-// Stand-in for NGUI's UIGrid: Reposition lays the active children out in cells, in sibling, name or custom order.
+// Stand-in for NGUI's UIGrid: Reposition lays the children out in cells, in sibling, name or custom order; as in NGUI,
+// hideInactive is off unless set, so the inactive children keep their cells and GetChild counts them as childCount does.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -13,7 +14,7 @@ public class UIGrid : MonoBehaviour
     public int maxPerLine;
     public float cellWidth = 200f;
     public float cellHeight = 200f;
-    public bool hideInactive = true;
+    public bool hideInactive;
     public Comparison<Transform> onCustomSort;
     public Action onReposition;
 

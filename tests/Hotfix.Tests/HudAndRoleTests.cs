@@ -33,11 +33,12 @@ public class HudAndRoleTests
     {
         TestGame.EnterGame();
         TestGame.Send("GC_SyncFunctionOpen {\"FunctionOpen\":\"AAw=\"}"); // functions 10 and 11
-        BottomRightMenuLogic menu = TestGame.SubPanel<BottomRightMenuLogic>("SkillRoot");
-        AttributeList attr = menu.GetAttrList();
-        TweenPosition skillBar = attr.m_lstGameObj[0].GetComponent<TweenPosition>();
+        NewMianUIControlLogic hud = TestGame.Show<NewMianUIControlLogic>(28);
         try
         {
+            BottomRightMenuLogic menu = ComponentFactory.Inst.GetComponent<BottomRightMenuLogic>(hud.GetObjByAnchor(EMainUIAchorType.TYpe_BottomRight, 190));
+            AttributeList attr = menu.GetAttrList();
+            TweenPosition skillBar = attr.m_lstGameObj[0].GetComponent<TweenPosition>();
             GameManager.gameManager.PlayerDataPool.HonorData.IsFirstTimeRequest = true;
             TestGame.Drain();
             CEventManager.Instance.FireEvent(EEventType.Event_BottomRightBtnOnClick);
@@ -52,8 +53,7 @@ public class HudAndRoleTests
         }
         finally
         {
-            Object.Destroy(menu.gameObject);
-            FrameLoop.RunFrame();
+            UIManager.CloseUI(28);
         }
     }
 
@@ -61,7 +61,8 @@ public class HudAndRoleTests
     {
         TestGame.EnterGame();
         TestGame.Send("GC_SyncMainPlayer {\"Guid\":1001,\"RoleName\":\"Alice\",\"Level\":50,\"MenPai\":10,\"Sex\":2,\"CombatValue\":12345,\"VipLvl\":3,\"ServerId\":1}");
-        return TestGame.SubPanel<AccountSetLogic>("AccountSet");
+        GameSetUpLogic window = TestGame.Show<GameSetUpLogic>(3100);
+        return ComponentFactory.Inst.GetComponent<AccountSetLogic>(window.transform.Find("AccountSet").gameObject);
     }
 
     [Fact]
@@ -90,8 +91,7 @@ public class HudAndRoleTests
         finally
         {
             UIManager.CloseUI(UIInfo.Notice);
-            Object.Destroy(tab.gameObject);
-            FrameLoop.RunFrame();
+            UIManager.CloseUI(3100);
         }
     }
 
@@ -99,10 +99,17 @@ public class HudAndRoleTests
     public void SwitchingAccountGoesBackToLogin()
     {
         AccountSetLogic tab = AccountTab();
-        TestGame.Click(tab.GetAttrList().m_lstUIButton[8]);
-        Assert.True(FrameLoop.RunUntil(() => Singleton<ObjManager>.Instance.MainPlayer == null && PlayerScene.IsShown("LoginUI"), 100));
-        TestGame.Reconnect();
-        TestGame.EnterGame();
+        try
+        {
+            TestGame.Click(tab.GetAttrList().m_lstUIButton[8]);
+            Assert.True(FrameLoop.RunUntil(() => Singleton<ObjManager>.Instance.MainPlayer == null && PlayerScene.IsShown("LoginUI"), 100));
+        }
+        finally
+        {
+            UIManager.CloseUI(3100);
+            TestGame.Reconnect();
+            TestGame.EnterGame();
+        }
     }
 
     private static AttributeList SelectRole(string roles)

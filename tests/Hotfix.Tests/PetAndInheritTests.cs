@@ -1,4 +1,3 @@
-using Games.FakeObject;
 using Games.GlobeDefine;
 using Shark;
 using UnityEngine;
@@ -8,47 +7,58 @@ public class PetAndInheritTests
 {
     static void Bag(string items) => TestGame.Send("GC_SyncBagItems {\"BagSize\":100,\"ItemList\":[" + items + "]}");
 
+    // the tab that the open pet window (3101) created on that child
+    static AttributeList Tab<T>(string child) where T : ComponentBase
+    {
+        Assert.True(TestGame.RunUntil(() => UIManager.GetUIByUIInfo(3101) != null));
+        return ComponentFactory.Inst.GetComponent<T>(UIManager.GetUIByUIInfo(3101).transform.Find(child).gameObject).GetAttrList();
+    }
+
     [Fact]
     public void MountTrainingFeedsAdoptsAndUsesSoulStones()
     {
         TestGame.EnterGame();
         Bag("{\"ItemGuid\":1,\"ItemId\":25001,\"ItemCount\":5},{\"ItemGuid\":2,\"ItemId\":25003,\"ItemCount\":2}");
         TestGame.Send("GC_SyncPetData {\"PetData\":{\"Level\":1,\"Exp\":20,\"PetMount\":\"AgAAAA==\",\"SelMountId\":1,\"MountSkill\":[{\"Id\":5001,\"Level\":0}]}}");
-        AttributeList art = Resources.Load<GameObject>("UI/PetTrainUI").GetComponent<AttributeList>();
-        art.m_lstGameObj[23].transform.SetParent(art.m_lstGameObj[99].transform); // the cost slot sits in its grid
-        PetTrainUILogic panel = TestGame.SubPanel<PetTrainUILogic>("PetTrainUI");
-        panel.Init(new FakeObject(), TestGame.SubPanel<CombatShow>("CombatShow"));
-        AttributeList ui = panel.GetAttrList();
-        Assert.Equal("Lv.1", ui.m_lstGameObj[17].GetComponent<UILabel>().text);
-        Assert.Equal("[FBFFFF]20/[B8D7FF]100", ui.m_lstGameObj[22].GetComponent<UILabel>().text);
-        TestGame.Drain();
-        TestGame.Click(ui.m_lstUIButton[5]);
-        Assert.NotNull(TestGame.Next("CG_PetAddExp_Ask"));
-        TestGame.Send("GC_PetAddExp_Ret {\"Level\":2,\"Exp\":10,\"IsQuick\":false,\"MoneyCost\":0}");
-        Assert.True(TestGame.RunUntil(() => ui.m_lstGameObj[17].GetComponent<UILabel>().text == "Lv.2"));
+        TestGame.Show<PetTabCtrlLogic>(3101);
+        AttributeList ui = Tab<PetTrainUILogic>("PetTrainUI");
+        try
+        {
+            Assert.Equal("Lv.1", ui.m_lstGameObj[17].GetComponent<UILabel>().text);
+            Assert.Equal("[FBFFFF]20/[B8D7FF]100", ui.m_lstGameObj[22].GetComponent<UILabel>().text);
+            TestGame.Drain();
+            TestGame.Click(ui.m_lstUIButton[5]);
+            Assert.NotNull(TestGame.Next("CG_PetAddExp_Ask"));
+            TestGame.Send("GC_PetAddExp_Ret {\"Level\":2,\"Exp\":10,\"IsQuick\":false,\"MoneyCost\":0}");
+            Assert.True(TestGame.RunUntil(() => ui.m_lstGameObj[17].GetComponent<UILabel>().text == "Lv.2"));
 
-        GetNewModelUILogic.VoidDel onClose = null;
-        System.Action<int, GetNewModelType, GetNewModelUILogic.VoidDel> shown = (id, type, close) => onClose = close;
-        CEventManager.Instance.RegisterEvent(EEventType.Event_ShowGetNewModelUI, shown);
-        TestGame.Send("GC_PetGetNewMount {\"MountId\":2,\"SkillList\":[5101]}");
-        FrameLoop.RunFrames(2);
-        CEventManager.Instance.UnRegisterEvent(EEventType.Event_ShowGetNewModelUI, shown);
-        Assert.NotNull(UIManager.GetUIByUIInfo(UIInfo.PetGetNewPetUI));
-        onClose();
-        Assert.Equal("{\"Index\":2}", TestGame.Next("CG_PetSetSelMountIdx_Ask"));
-        UIManager.CloseUI(UIInfo.PetGetNewPetUI);
+            GetNewModelUILogic.VoidDel onClose = null;
+            System.Action<int, GetNewModelType, GetNewModelUILogic.VoidDel> shown = (id, type, close) => onClose = close;
+            CEventManager.Instance.RegisterEvent(EEventType.Event_ShowGetNewModelUI, shown);
+            TestGame.Send("GC_PetGetNewMount {\"MountId\":2,\"SkillList\":[5101]}");
+            FrameLoop.RunFrames(2);
+            CEventManager.Instance.UnRegisterEvent(EEventType.Event_ShowGetNewModelUI, shown);
+            Assert.NotNull(UIManager.GetUIByUIInfo(UIInfo.PetGetNewPetUI));
+            onClose();
+            Assert.Equal("{\"Index\":2}", TestGame.Next("CG_PetSetSelMountIdx_Ask"));
+            UIManager.CloseUI(UIInfo.PetGetNewPetUI);
+            ui = Tab<PetTrainUILogic>("PetTrainUI"); // the pet window opens anew once the one over it closes
 
-        TestGame.Send("GC_SyncPetSoulStoneData {\"SoulStone\":[{\"Id\":1,\"Level\":0}]}");
-        TestGame.Click(ui.m_lstUIButton[1]);
-        TestGame.Click(ui.m_lstGameObj[29].GetComponent<AttributeList>().m_lstUIButton[0]);
-        Assert.Equal("{\"Id\":1,\"IsAll\":false}", TestGame.Next("CG_AddPetSoulStone_Ask"));
+            TestGame.Send("GC_SyncPetSoulStoneData {\"SoulStone\":[{\"Id\":1,\"Level\":0}]}");
+            TestGame.Click(ui.m_lstUIButton[1]);
+            TestGame.Click(ui.m_lstGameObj[29].GetComponent<AttributeList>().m_lstUIButton[0]);
+            Assert.Equal("{\"Id\":1,\"IsAll\":false}", TestGame.Next("CG_AddPetSoulStone_Ask"));
 
-        Bag(""); // no fodder: the fodder's tips instead of a feed
-        TestGame.Click(ui.m_lstUIButton[5]);
-        Assert.Equal(25001, TipsManager.Instance.TipItem.ItemId);
-        UIManager.CloseUI(UIInfo.CommonItemTips);
-        Assert.Null(TestGame.Next("CG_PetAddExp_Ask"));
-        Object.Destroy(ui.gameObject);
+            Bag(""); // no fodder: the fodder's tips instead of a feed
+            TestGame.Click(ui.m_lstUIButton[5]);
+            Assert.Equal(25001, TipsManager.Instance.TipItem.ItemId);
+            UIManager.CloseUI(UIInfo.CommonItemTips);
+            Assert.Null(TestGame.Next("CG_PetAddExp_Ask"));
+        }
+        finally
+        {
+            UIManager.CloseUI(3101);
+        }
     }
 
     [Fact]
@@ -57,27 +67,32 @@ public class PetAndInheritTests
         TestGame.EnterGame();
         Bag("{\"ItemGuid\":3,\"ItemId\":25011,\"ItemCount\":1},{\"ItemGuid\":4,\"ItemId\":25012,\"ItemCount\":5},{\"ItemGuid\":5,\"ItemId\":25013,\"ItemCount\":1}");
         TestGame.Send("GC_SyncShengLingData {\"ShengLing\":[]}");
-        AttributeList art = Resources.Load<GameObject>("UI/PetShengLingUI").GetComponent<AttributeList>();
-        art.m_lstGameObj[97].transform.SetParent(art.m_lstGameObj[0].transform); // the list's first ShengLing
-        art.m_lstGameObj[31].transform.SetParent(art.m_lstGameObj[98].transform); // cost slots in their grids
-        art.m_lstGameObj[60].transform.SetParent(art.m_lstGameObj[99].transform);
-        AttributeList ui = TestGame.SubPanel<PetShengLingUILogic>("PetShengLingUI").GetAttrList();
-        TestGame.Drain();
-        TestGame.Click(ui.m_lstUIButton[4]);
-        Assert.Equal("{\"Id\":1}", TestGame.Next("CG_ShengLingUnLock"));
-        TestGame.Send("GC_ShengLingUnLock_Ret {\"Unit\":{\"Id\":1,\"Level\":1,\"Step\":0}}");
-        Assert.Equal("2", ui.m_lstGameObj[16].GetComponent<UILabel>().text);
-        TestGame.Click(ui.m_lstUIButton[5]);
-        Assert.Equal("{\"Type\":1,\"Id\":1}", TestGame.Next("CG_ShengLingLevelUp_Ask"));
-        TestGame.Click(ui.m_lstUIButton[2]);
-        TestGame.Click(ui.m_lstUIButton[7]);
-        Assert.Equal("{\"Type\":2,\"Id\":1}", TestGame.Next("CG_ShengLingLevelUp_Ask"));
+        // the art's ShengLing list holds its items, which a blank list does not: it is asked for its first one
+        UIPlaceholder.GetAttrList(Resources.Load<GameObject>("UI/PetUI").transform.Find("PetShengLingUI").gameObject).m_lstGameObj[0].transform.GetChild(0);
+        TestGame.Show<PetTabCtrlLogic>(3101);
+        AttributeList ui = Tab<PetShengLingUILogic>("PetShengLingUI");
+        try
+        {
+            TestGame.Drain();
+            TestGame.Click(ui.m_lstUIButton[4]);
+            Assert.Equal("{\"Id\":1}", TestGame.Next("CG_ShengLingUnLock"));
+            TestGame.Send("GC_ShengLingUnLock_Ret {\"Unit\":{\"Id\":1,\"Level\":1,\"Step\":0}}");
+            Assert.Equal("2", ui.m_lstGameObj[16].GetComponent<UILabel>().text);
+            TestGame.Click(ui.m_lstUIButton[5]);
+            Assert.Equal("{\"Type\":1,\"Id\":1}", TestGame.Next("CG_ShengLingLevelUp_Ask"));
+            TestGame.Click(ui.m_lstUIButton[2]);
+            TestGame.Click(ui.m_lstUIButton[7]);
+            Assert.Equal("{\"Type\":2,\"Id\":1}", TestGame.Next("CG_ShengLingLevelUp_Ask"));
 
-        Bag("");
-        TestGame.Click(ui.m_lstUIButton[5]);
-        Assert.Equal(StrDictionary.GetClientDictionaryString(11647), GameManager.gameManager.MessagtTipManager.LastTip);
-        Assert.Null(TestGame.Next("CG_ShengLingLevelUp_Ask"));
-        Object.Destroy(ui.gameObject);
+            Bag("");
+            TestGame.Click(ui.m_lstUIButton[5]);
+            Assert.Equal(StrDictionary.GetClientDictionaryString(11647), GameManager.gameManager.MessagtTipManager.LastTip);
+            Assert.Null(TestGame.Next("CG_ShengLingLevelUp_Ask"));
+        }
+        finally
+        {
+            UIManager.CloseUI(3101);
+        }
     }
 
     static GameObject Blank(string prefab) => Object.Instantiate(Resources.Load<GameObject>("UI/" + prefab));

@@ -13,60 +13,59 @@ public class WarPetJieYuanTests
     static void Money(int type, long v) => TestGame.Send("GC_UpdateMoney {\"MoneyType\":" + type + ",\"Value\":" + v + "}");
     static string Label(GameObject go) => go.GetComponent<UILabel>().text;
 
-    // A blank panel whose cost item sits in a grid of its own, as in the prefab.
-    static T Sub<T>(string name, int item) where T : ComponentBase
-    {
-        Transform t = Resources.Load<GameObject>("UI/" + name).GetComponent<AttributeList>().m_lstGameObj[item].transform;
-        if (t.parent.name != "Grid")
-        {
-            GameObject grid = new GameObject("Grid", typeof(UIGrid));
-            grid.transform.SetParent(t.parent, false);
-            t.SetParent(grid.transform, false);
-        }
-        return TestGame.SubPanel<T>(name);
-    }
+    // what the war-pet window (3104) created on that child
+    static T Sub<T>(string child) where T : ComponentBase
+        => ComponentFactory.Inst.GetComponent<T>(UIManager.GetUIByUIInfo(3104).transform.Find(child).gameObject);
 
-    static void Pets(string equips = "")
+    static void Pets(string equips = "", int shown = 9)
     {
         TestGame.EnterGame();
         TestGame.Send("GC_SyncWarPetData {\"Data\":{\"WarPetData\":[{\"Guid\":5,\"TabId\":1,\"Level\":12,\"WarPetSkillData\":[{\"Component\":1,\"SkillTabId\":201,\"Level\":1}]"
-            + equips + "}],\"warPetEquipExp\":300,\"WarPetArrayData\":{\"warPetArrayLevel\":1,\"warPetArrayList\":[0]}},\"ShowWarPetGuid\":9}");
+            + equips + "}],\"warPetEquipExp\":300,\"WarPetArrayData\":{\"warPetArrayLevel\":1,\"warPetArrayList\":[0]}},\"ShowWarPetGuid\":" + shown + "}");
         TestGame.Drain();
     }
 
     [Fact]
     public void WarPetSkillsLearnAndLevelUp()
     {
-        Pets();
+        Pets(shown: 5); // the pet in the world: a red dot on a skill it can level up
         Bag(It(1, 109300001, 1) + "," + It(2, 109300003, 2));
-        var slot = TestGame.SubPanel<WarPetSkillItem>("WarPetSkillItem");
-        slot.Init(1);
-        slot.SetUnLock(Pool.WarPetData.GetWarPetSkillData(5)[0], 9);
-        Assert.True(slot.redPoint.activeSelf);
-        var lim = DataInstance<Tab_WarPetSkillLimit>.Instance.GetDataById(3);
-        slot.SetLock(lim);
-        Assert.Equal("Unlocks at pet level " + lim.LimitLevel, Label(slot.transform.Find("Level").gameObject));
+        TestGame.Show<CombatPetUI>(3104);
+        try
+        {
+            Assert.True(Sub<WarPetSkillItem>("SkillGrid/WarPetSkillItem1").redPoint.activeSelf);
+            UIManager.CloseUI(3104);
+            Pets();
+            TestGame.Show<CombatPetUI>(3104);
+            Assert.Equal("Unlocks at pet level 20", Label(UIManager.GetUIByUIInfo(3104).transform.Find("SkillGrid/WarPetSkillItem2/Level").gameObject));
 
-        var learn = Sub<WarPetSkillLearnPanel>("WarPetSkillLearnPanel", 5);
-        learn.InitSkillItems(5, 0);
-        AttributeList a = learn.GetAttrList();
-        Assert.Equal("102", a.m_lstGameObj[1].transform.GetChild(0).name);
-        Assert.Equal("Fierce Bite  Lv.1", a.m_lstLabel[0].text);
-        Assert.False(a.m_lstGameObj[6].activeSelf);
-        TestGame.Click(a.m_lstUIButton[0]);
-        Assert.Equal("{\"Guid\":5,\"SkillId\":101,\"Component\":0}", TestGame.Next("CG_WarPetSkillLevelUp"));
+            AttributeList a = Sub<WarPetSkillLearnPanel>("WarPetSkillLearnPanel").GetAttrList();
+            for (int i = 0; i < 2; i++) // the empty slot clicked twice: the books of the first listing are listed again
+            {
+                TestGame.Click(Sub<WarPetSkillItem>("SkillGrid/WarPetSkillItem").addIcon.transform);
+                Transform book = a.m_lstGameObj[1].transform.GetChild(0);
+                Assert.True(book.name == "102" && book.gameObject.activeSelf);
+                Assert.Equal("Fierce Bite  Lv.1", a.m_lstLabel[0].text);
+            }
+            Assert.False(a.m_lstGameObj[6].activeSelf);
+            TestGame.Click(a.m_lstUIButton[0]);
+            Assert.Equal("{\"Guid\":5,\"SkillId\":101,\"Component\":0}", TestGame.Next("CG_WarPetSkillLevelUp"));
 
-        var up = Sub<WarPetSkillLevelUpPanel>("WarPetSkillLevelUpPanel", 4);
-        up.Init(5, 1);
-        a = up.GetAttrList();
-        Assert.Equal("Iron Hide  Lv.1", Label(a.m_lstGameObj[1]));
-        Assert.True(a.m_lstGameObj[11].activeSelf);
-        TestGame.Click(a.m_lstUIButton[0]);
-        Assert.Equal("{\"Guid\":5,\"SkillId\":201,\"Component\":1}", TestGame.Next("CG_WarPetSkillLevelUp"));
-        TestGame.Send("GC_WarPetSkillLevelUp_Ret {\"Guid\":5,\"SkillData\":{\"Component\":1,\"SkillTabId\":201,\"Level\":2}}");
-        Assert.Equal("Iron Hide  Lv.2", Label(a.m_lstGameObj[1]));
-        Assert.True(a.m_lstGameObj[5].activeSelf);
-        Assert.Equal("2/3", a.m_lstGameObj[4].GetComponent<AttributeList>().m_lstLabel[0].text);
+            TestGame.Click(Sub<WarPetSkillItem>("SkillGrid/WarPetSkillItem1").skillIcon);
+            a = Sub<WarPetSkillLevelUpPanel>("WarPetSkillLevelUpPanel").GetAttrList();
+            Assert.Equal("Iron Hide  Lv.1", Label(a.m_lstGameObj[1]));
+            Assert.True(a.m_lstGameObj[11].activeSelf);
+            TestGame.Click(a.m_lstUIButton[0]);
+            Assert.Equal("{\"Guid\":5,\"SkillId\":201,\"Component\":1}", TestGame.Next("CG_WarPetSkillLevelUp"));
+            TestGame.Send("GC_WarPetSkillLevelUp_Ret {\"Guid\":5,\"SkillData\":{\"Component\":1,\"SkillTabId\":201,\"Level\":2}}");
+            Assert.Equal("Iron Hide  Lv.2", Label(a.m_lstGameObj[1]));
+            Assert.True(a.m_lstGameObj[5].activeSelf);
+            Assert.Equal("2/3", a.m_lstGameObj[4].GetComponent<AttributeList>().m_lstLabel[0].text);
+        }
+        finally
+        {
+            UIManager.CloseUI(3104);
+        }
     }
 
     [Fact]
@@ -75,18 +74,26 @@ public class WarPetJieYuanTests
         Pets();
         Money(1, 100);
         Money(2, 0);
-        var up = Sub<WarPetSkillLevelUpPanel>("WarPetSkillLevelUpPanel", 4);
-        up.Init(5, 1);
-        AttributeList a = up.GetAttrList();
-        a.m_lstGameObj[10].SetActive(false); // the yuanbao box starts unticked
-        TestGame.Click(a.m_lstUIButton[1]);
-        TestGame.Click(a.m_lstUIButton[3]);
-        TestGame.Click(a.m_lstUIButton[5]);
-        Assert.Equal("Not enough YuanBao.", Tip);
-        Assert.True(up.gameObject.activeSelf);
-        Money(1, 300);
-        TestGame.Click(a.m_lstUIButton[5]);
-        Assert.Equal("{\"Guid\":5,\"SkillId\":201,\"IsBindYuanBao\":true}", TestGame.Next("CG_WarPetSkillForget"));
+        TestGame.Show<CombatPetUI>(3104);
+        try
+        {
+            TestGame.Click(Sub<WarPetSkillItem>("SkillGrid/WarPetSkillItem1").skillIcon);
+            WarPetSkillLevelUpPanel up = Sub<WarPetSkillLevelUpPanel>("WarPetSkillLevelUpPanel");
+            AttributeList a = up.GetAttrList();
+            a.m_lstGameObj[10].SetActive(false); // the yuanbao box starts unticked
+            TestGame.Click(a.m_lstUIButton[1]);
+            TestGame.Click(a.m_lstUIButton[3]);
+            TestGame.Click(a.m_lstUIButton[5]);
+            Assert.Equal("Not enough YuanBao.", Tip);
+            Assert.True(up.gameObject.activeSelf);
+            Money(1, 300);
+            TestGame.Click(a.m_lstUIButton[5]);
+            Assert.Equal("{\"Guid\":5,\"SkillId\":201,\"IsBindYuanBao\":true}", TestGame.Next("CG_WarPetSkillForget"));
+        }
+        finally
+        {
+            UIManager.CloseUI(3104);
+        }
     }
 
     [Fact]

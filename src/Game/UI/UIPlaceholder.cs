@@ -40,7 +40,8 @@ public static class UIPlaceholder
         return go != null && go.GetComponent<UIPlaceholderMark>() != null;
     }
 
-    // The object's AttributeList; a blank object without one is given one first.
+    // The object's AttributeList; a blank object without one is given one first, and so is a part of a placeholder found
+    // by its path (a sub-panel), with its blank objects in holders as a window's.
     public static AttributeList GetAttrList(GameObject go)
     {
         if (go == null)
@@ -51,6 +52,10 @@ public static class UIPlaceholder
         if (attrList == null && IsBlank(go))
         {
             attrList = Fill(go, false);
+        }
+        else if (attrList == null && go.GetComponentInParent<UIPlaceholderMark>() != null)
+        {
+            attrList = Fill(go, true);
         }
         return attrList;
     }
