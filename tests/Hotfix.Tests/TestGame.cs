@@ -114,14 +114,6 @@ public static class TestGame
         return ComponentFactory.Inst.GetComponent<T>(window);
     }
 
-    /// <summary>A sub-panel as its parent makes it: a blank prefab instance with the logic created on it.</summary>
-    public static T SubPanel<T>(string prefab) where T : ComponentBase
-    {
-        Start();
-        GameObject go = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/" + prefab));
-        return ComponentFactory.Inst.CheckAndCreateComponent<T>(go, true, null);
-    }
-
     public static void Click(Component widget)
     {
         UICamera.Click(widget.gameObject);

@@ -17,6 +17,7 @@ public class WingRankTests
     private static WingPanel OpenWing(int star)
     {
         TestGame.EnterGame();
+        TestGame.Send("GC_ServerConfig {}"); // the server opened long ago: every wing's opening day has come
         TestGame.Send("GC_SyncWingData {\"syncCode\":0,\"wingBigLevel\":0,\"wingSmallLevel\":" + star + ",\"wingId\":1001,\"WingList\":[{\"Id\":1001}]}");
         TestGame.Drain();
         return TestGame.Show<WingPanel>(EUIID.UI_WingPanel);
