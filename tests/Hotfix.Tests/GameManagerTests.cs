@@ -16,32 +16,34 @@ public class GameManagerTests
     [Fact]
     public void WeatherFactorFollowsTheServerClockOnceTheNightQuestIsReached()
     {
-        TestGame.EnterGame();
-        GameManager gm = GameManager.gameManager;
-        gm.PlayerDataPool.CurSceneClassId = 4;
         PlayerPreferenceData.ShutWeatherMgr = false;
-        gm.MissionManager.Missions.AddMission(new MissionUnit(60, EMission_Type.Mission_Main));
-        gm.OnSceneLoadEnd();
-        Assert.Equal(0f, Shader.GetGlobalFloat("_Factor"));
-        Assert.True(Shader.IsKeywordEnabled("WEATHER_ON"));
-
-        gm.MissionManager.Missions.RemoveMission(60);
-        gm.MissionManager.Missions.AddMission(new MissionUnit(78, EMission_Type.Mission_Main));
-        gm.OnSceneLoadEnd();
-        double[] at = { 20, 200, 420, 500 };
-        float[] factor = { 0.5f, 0f, 0.5f, 1f };
-        for (int i = 0; i < at.Length; i++)
+        try
         {
-            SetWeatherClock(at[i]);
-            Assert.Equal(factor[i], Shader.GetGlobalFloat("_Factor"), 2);
-        }
+            TestGame.EnterScene(",\"Mission\":{\"MissionIds\":[90,70],\"MissionTypes\":[2,1]}");
+            Assert.Equal(1f, Shader.GetGlobalFloat("_Factor"));
+            Assert.True(Shader.IsKeywordEnabled("WEATHER_ON"));
 
-        PlayerPreferenceData.ShutWeatherMgr = true;
-        CEventManager.Instance.FireEvent(EEventType.Event_SelectShutWeatherMgr);
-        Assert.True(Shader.IsKeywordEnabled("WEATHER_OFF"));
-        Assert.Equal(0f, Shader.GetGlobalFloat("_Factor"));
-        PlayerPreferenceData.ShutWeatherMgr = false;
-        gm.MissionManager.Missions.RemoveMission(78);
+            TestGame.Send("GC_AbandonMission {\"MissionId\":70}");
+            Assert.Null(GameManager.gameManager.MissionManager.Missions.GetMissionById(70));
+            TestGame.EnterScene(",\"Mission\":{\"MissionIds\":[78],\"MissionTypes\":[1]}");
+            double[] at = { 20, 200, 420, 500 };
+            float[] factor = { 0.5f, 0f, 0.5f, 1f };
+            for (int i = 0; i < at.Length; i++)
+            {
+                SetWeatherClock(at[i]);
+                Assert.Equal(factor[i], Shader.GetGlobalFloat("_Factor"), 2);
+            }
+
+            PlayerPreferenceData.ShutWeatherMgr = true;
+            CEventManager.Instance.FireEvent(EEventType.Event_SelectShutWeatherMgr);
+            Assert.True(Shader.IsKeywordEnabled("WEATHER_OFF"));
+            Assert.Equal(0f, Shader.GetGlobalFloat("_Factor"));
+        }
+        finally
+        {
+            PlayerPreferenceData.ShutWeatherMgr = false;
+            TestGame.BackToLogin();
+        }
     }
 
     [Fact]

@@ -120,7 +120,7 @@ public class HudAndRoleTests
     }
 
     [Fact]
-    public void CharListFillsRoleSelectionAndEntersWithTheLastPlayedRole()
+    public void CharListFillsRoleSelectionAndEntersTheLastPlayedRoleIntoItsSceneUnderTheHud()
     {
         AttributeList attr = SelectRole("{\"CharGuid\":1001,\"CharName\":\"Alice\",\"CharLvl\":50,\"CharMenPai\":10,\"CharSex\":2,\"CharCombatPower\":12345},"
             + "{\"CharGuid\":900,\"CharName\":\"Zed\",\"CharLvl\":7,\"CharMenPai\":20,\"CharSex\":1}");
@@ -129,39 +129,24 @@ public class HudAndRoleTests
             Assert.Equal(new[] { "Zed", "Alice", "" }, new[] { 3, 4, 5 }.Select(i => attr.m_lstGameObj[i].transform.Find("NameLabel").GetComponent<UILabel>().text));
             Assert.Equal("[FBFFFFFF]50", attr.m_lstGameObj[4].transform.Find("Level").GetChild(0).GetComponent<UILabel>().text);
             Assert.Equal(12345, ComponentFactory.Inst.GetComponent<CombatShow>(attr.m_lstGameObj[10]).CombatValue);
+            Assert.Equal(EGameQualitySetting.Medium, GameManager.gameManager.GameSettingManager.GameQuality);
             TestGame.Drain();
             TestGame.Click(attr.m_lstUIButton[1]);
             Assert.Equal("{\"CharName\":\"Alice\",\"CharGuid\":1001,\"CharLvl\":50}", TestGame.Next("CG_SelectRole"));
-        }
-        finally
-        {
-            UIManager.CloseUI(UIInfo.LoadingWindow);
-            UIManager.CloseUI(90);
-        }
-    }
 
-    [Fact]
-    public void EnteringTheWorldLoadsTheRoleSceneUnderTheHud()
-    {
-        AttributeList attr = SelectRole("{\"CharGuid\":1001,\"CharName\":\"Alice\",\"CharLvl\":50,\"CharMenPai\":10,\"CharSex\":2}");
-        try
-        {
-            TestGame.Drain();
-            TestGame.Click(attr.m_lstUIButton[1]);
-            Assert.NotNull(TestGame.Next("CG_SelectRole"));
             TestGame.Send("GC_SyncMainPlayer {\"Guid\":1001,\"RoleName\":\"Alice\",\"Level\":50,\"MenPai\":10,\"Sex\":2,\"CombatValue\":1,\"VipLvl\":3,\"SceneId\":4}");
             Assert.True(TestGame.RunUntil(() => PlayerScene.IsShown("NewMainUI") && !PlayerScene.IsShown("UILoading")));
             Assert.Equal(4, GameManager.gameManager.RunningScene);
             Assert.Equal(4, GameManager.gameManager.PlayerDataPool.CurSceneClassId);
+            Assert.False(PlayerScene.IsShown("LoginUI") || PlayerScene.IsShown("SelectRoleRoot"));
+            Assert.Equal((EGameQualitySetting)PlayerPreferenceData.GameFrameQuality, GameManager.gameManager.GameSettingManager.GameQuality);
             Assert.True(UIManager.ShowUI(UIInfo.Notice));
             Assert.True(TestGame.RunUntil(() => PlayerScene.IsShown("PlacardUI")));
             Assert.Equal("Local", GameManager.gameManager.LoginInfo.AccData.m_strServerName);
         }
         finally
         {
-            UIManager.CloseUI(UIInfo.Notice);
-            UIManager.CloseUI(28);
-            UIManager.CloseUI(90);
+            TestGame.BackToLogin();
         }
     }
 
@@ -183,7 +168,6 @@ public class HudAndRoleTests
         finally
         {
             TestGame.Reconnect();
-            UIManager.CloseUI(90);
         }
     }
 }

@@ -60,6 +60,25 @@ public static class TestGame
         }
     }
 
+    /// <summary>Enters the world as the player does: the role list, Enter on the role selection, then the main player's sync in scene 4
+    /// with the given fields ("" or ",\"Name\":value…"); frames run until the scene is loaded under the HUD.</summary>
+    public static void EnterScene(string fields)
+    {
+        EnterGame();
+        Send("GC_CharList {\"CharList\":[{\"CharGuid\":" + PlayerGuid + ",\"CharName\":\"Alice\",\"CharLvl\":50,\"CharMenPai\":10,\"CharSex\":2}]}");
+        Click(ComponentFactory.Inst.GetComponent<SelectRoleUILogic>(UIManager.GetUIByUIInfo(90)).GetAttrList().m_lstUIButton[1]);
+        Send("GC_SyncMainPlayer {\"Guid\":" + PlayerGuid + ",\"RoleName\":\"Alice\",\"Level\":50,\"MenPai\":10,\"Sex\":2,\"CombatValue\":12345,\"VipLvl\":3,\"SceneId\":4" + fields + "}");
+        Assert.True(RunUntil(() => PlayerScene.IsShown("NewMainUI") && !PlayerScene.IsShown("UILoading")));
+    }
+
+    /// <summary>Logs out as the game does (pools reset, windows cleared, the login scene loaded) and connects again.</summary>
+    public static void BackToLogin()
+    {
+        GameManager.gameManager.BackToLogin();
+        Assert.True(RunUntil(() => PlayerScene.IsShown("LoginUI")));
+        Reconnect();
+    }
+
     /// <summary>The server sends "GC_Name {json}"; frames run until the client has handled it.</summary>
     public static void Send(string line)
     {

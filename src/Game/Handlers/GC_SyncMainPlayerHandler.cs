@@ -4,7 +4,7 @@ using Games.LogicObj;
 using Shark;
 using UnityEngine;
 
-/// <summary>The main player entering the world: the public tables are read on the first entry; makes its object when there is none and fills its attributes; the entry after the role selection loads the role's scene.</summary>
+/// <summary>The main player entering the world: the public tables are read on the first entry; makes its object when there is none and fills its attributes and missions; the entry after the role selection leaves the login windows and loads the role's scene.</summary>
 public class GC_SyncMainPlayerHandler
 {
     public static void Execute(object msg)
@@ -42,6 +42,16 @@ public class GC_SyncMainPlayerHandler
         {
             GameManager.gameManager.LoginInfo.AccData.m_nServerId = data.ServerId;
         }
+        if (data.Mission != null)
+        {
+            MissionContainer missions = GameManager.gameManager.MissionManager.Missions;
+            missions.MissionList.Clear();
+            int nCount = Math.Min(data.Mission.MissionIds.Count, data.Mission.MissionTypes.Count);
+            for (int i = 0; i < nCount; i++)
+            {
+                missions.AddMission(new MissionUnit(data.Mission.MissionIds[i], (EMission_Type)data.Mission.MissionTypes[i]));
+            }
+        }
         PlayerPreferenceData.CurGuid = data.Guid;
         PlayerPreferenceData.RoleName = data.RoleName;
         PlayerPreferenceData.LastLevel = data.Level;
@@ -49,6 +59,7 @@ public class GC_SyncMainPlayerHandler
         if (LoadingWindow.IsFirst && data.SceneIdSpecified)
         {
             LoadingWindow.IsFirst = false;
+            UIManager.Instance().Reset(); // the login scene's windows go, as on the way back to login
             LoadingWindow.LoadScene((GameDefine_Globe.SCENE_DEFINE)data.SceneId);
         }
     }

@@ -79,6 +79,7 @@ namespace Shark
             network.RegisterHandler(typeof(GC_ServerConfig), GC_ServerConfigHandler.Execute);
             network.RegisterHandler(typeof(GC_UpdateMissionData), GC_UpdateMissionDataHandler.Execute);
             network.RegisterHandler(typeof(GC_UpdateMissionFlag), GC_UpdateMissionFlagHandler.Execute);
+            network.RegisterHandler(typeof(GC_AbandonMission), GC_AbandonMissionHandler.Execute);
             network.RegisterHandler(typeof(GC_RankListRet), GC_RankListRetHandler.Execute);
             network.RegisterHandler(typeof(GC_RankViewPlayerInfo), GC_RankViewPlayerInfoHandler.Execute);
             network.RegisterHandler(typeof(GC_SyncWingData), GC_SyncWingDataHandler.Execute);

@@ -1,6 +1,6 @@
 namespace Shark
 {
-    /// <summary>The main player as it enters the world: who it is, the attributes the HUD and the settings show, and the scene (Tab_SceneClass id) it is in.</summary>
+    /// <summary>The main player as it enters the world: who it is, the attributes the HUD and the settings show, the scene (Tab_SceneClass id) it is in and the missions it holds.</summary>
     [global::ProtoBuf.ProtoContract()]
     [Message(2305)]
     public class GC_SyncMainPlayer
@@ -94,5 +94,13 @@ namespace Shark
             set { _SceneId = value; SceneIdHasVal = true; }
         }
         public bool SceneIdSpecified { get { return SceneIdHasVal; } }
+
+        public SMDMission _Mission;
+        [global::ProtoBuf.ProtoMember(10, IsRequired = false, TypeName = "Shark.SMDMission")]
+        public SMDMission Mission
+        {
+            get { return _Mission; }
+            set { _Mission = value; }
+        }
     }
 }

@@ -7,7 +7,7 @@ public class LoadingWindow : ComponentBase
     // the next loading is the first after the role selection
     public static bool IsFirst;
 
-    // Loads a scene behind the loading window: the next frame the scene runs, its load end is handled and the window closes;
+    // Loads a scene behind the loading window: the next frame the scene changes and runs, its load end is handled and the window closes;
     // the login scene shows the login window, any other the main HUD.
     public static void LoadScene(GameDefine_Globe.SCENE_DEFINE scene)
     {
@@ -26,6 +26,7 @@ public class LoadingWindow : ComponentBase
     private static IEnumerator Load(int nSceneId)
     {
         yield return null;
+        UIManager.Instance().OnChangeScene();
         GameManager.gameManager.RunningScene = nSceneId;
         GameManager.gameManager.PlayerDataPool.CurSceneClassId = nSceneId;
         GameManager.gameManager.OnSceneLoadEnd();
