@@ -118,6 +118,9 @@ public class PetAndInheritTests
             TestGame.Drain();
             UICamera.Click(mission.Find("NormalState/GetBtn").gameObject);
             Assert.Equal("{\"Id\":350101}", TestGame.Next("CG_RequestAchievementAward"));
+            TestGame.Send("GC_UpdateAchievement {\"Unit\":{\"Id\":350101,\"Progress\":10,\"Status\":2}}");
+            Assert.False(mission.Find("NormalState/GetBtn").gameObject.activeSelf);
+            Assert.True(mission.Find("NormalState/HasGot").gameObject.activeSelf);
         }
         finally { UIManager.CloseUI(3143); }
 

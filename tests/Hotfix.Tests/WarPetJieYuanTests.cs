@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using Shark;
@@ -38,6 +39,8 @@ public class WarPetJieYuanTests
             Pets();
             TestGame.Show<CombatPetUI>(3104);
             Assert.Equal("Unlocks at pet level 20", Label(UIManager.GetUIByUIInfo(3104).transform.Find("SkillGrid/WarPetSkillItem2/Level").gameObject));
+            Transform locked = Sub<WarPetSkillItem>("SkillGrid/WarPetSkillItem2").transform; // no add icon shown: its own nor slot 0's
+            Assert.DoesNotContain(Enumerable.Range(0, locked.childCount).Select(locked.GetChild), c => c.gameObject.activeSelf && char.IsDigit(c.name[0]));
 
             AttributeList a = Sub<WarPetSkillLearnPanel>("WarPetSkillLearnPanel").GetAttrList();
             for (int i = 0; i < 2; i++) // the empty slot clicked twice: the books of the first listing are listed again
@@ -50,6 +53,8 @@ public class WarPetJieYuanTests
             Assert.False(a.m_lstGameObj[6].activeSelf);
             TestGame.Click(a.m_lstUIButton[0]);
             Assert.Equal("{\"Guid\":5,\"SkillId\":101,\"Component\":0}", TestGame.Next("CG_WarPetSkillLevelUp"));
+            TestGame.Send("GC_WarPetSkillLevelUp_Ret {\"Guid\":5,\"SkillData\":{\"Component\":0,\"SkillTabId\":101,\"Level\":1}}");
+            Assert.Equal("[DCE3EC]Lv.1", Label(UIManager.GetUIByUIInfo(3104).transform.Find("SkillGrid/WarPetSkillItem/Level").gameObject));
 
             TestGame.Click(Sub<WarPetSkillItem>("SkillGrid/WarPetSkillItem1").skillIcon);
             a = Sub<WarPetSkillLevelUpPanel>("WarPetSkillLevelUpPanel").GetAttrList();

@@ -6,10 +6,12 @@ using UnityEngine;
 // It creates the skill slots of the selected war pet (the first one when none is selected), one per Tab_WarPetSkillLimit
 // row from its "SkillGrid/WarPetSkillItem" template, and its skill panels on its "WarPetSkillLearnPanel" and
 // "WarPetSkillLevelUpPanel" children, hidden: an empty slot shows the learn panel, a learnt one the level-up panel.
+// While enabled, the slots follow the server's answers about the skills.
 public class CombatPetUI : ComponentBase
 {
     private WarPetSkillLearnPanel m_LearnPanel;
     private WarPetSkillLevelUpPanel m_LevelUpPanel;
+    private readonly List<WarPetSkillItem> m_SkillItems = new List<WarPetSkillItem>();
 
     private WarPetData WarPetData
     {
@@ -27,8 +29,21 @@ public class CombatPetUI : ComponentBase
             WarPetData.SelectId = WarPetData.WarPetList[0].Guid;
         }
         InitSkillItems(WarPetData.SelectId);
+        OnEnable();
     }
 
+    // a skill learnt, levelled up or forgotten: the slots follow
+    public override void OnEnable()
+    {
+        CEventManager.Instance.RegisterEvent(EEventType.Event_RedPoint_WarPetTab, UpdateSkillItems);
+    }
+
+    public override void OnDisable()
+    {
+        CEventManager.Instance.UnRegisterEvent(EEventType.Event_RedPoint_WarPetTab, UpdateSkillItems);
+    }
+
+    // every slot's object is made before any slot is initialised: Init names the slot's icons after its index
     private void InitSkillItems(long guid)
     {
         List<SMDWarPetSkillData> skills = WarPetData.GetWarPetSkillData(guid);
@@ -36,12 +51,31 @@ public class CombatPetUI : ComponentBase
         {
             return;
         }
-        List<Tab_WarPetSkillLimit> limits = DataInstance<Tab_WarPetSkillLimit>.Instance.ListData;
+        int nCount = DataInstance<Tab_WarPetSkillLimit>.Instance.ListData.Count;
         GameObject template = transform.Find("SkillGrid/WarPetSkillItem").gameObject;
-        for (int i = 0; i < limits.Count; i++)
+        for (int i = 0; i < nCount; i++)
         {
-            WarPetSkillItem item = CheckAndAddComp<WarPetSkillItem>(UITool.GetOrCreateGo(i, template.transform.parent, template), true);
+            UITool.GetOrCreateGo(i, template.transform.parent, template);
+        }
+        for (int i = 0; i < nCount; i++)
+        {
+            WarPetSkillItem item = CheckAndAddComp<WarPetSkillItem>(template.transform.parent.GetChild(i).gameObject, true);
             item.Init(i);
+            UIEventListener.Get(item.addIcon).onClick = OnEmptySlotClick;
+            UIEventListener.Get(item.skillIcon.gameObject).onClick = OnSkillSlotClick;
+            m_SkillItems.Add(item);
+        }
+        UpdateSkillItems();
+    }
+
+    private void UpdateSkillItems()
+    {
+        long guid = WarPetData.SelectId;
+        List<SMDWarPetSkillData> skills = WarPetData.GetWarPetSkillData(guid);
+        List<Tab_WarPetSkillLimit> limits = DataInstance<Tab_WarPetSkillLimit>.Instance.ListData;
+        for (int i = 0; i < m_SkillItems.Count && skills != null; i++)
+        {
+            WarPetSkillItem item = m_SkillItems[i];
             int index = i;
             SMDWarPetSkillData skill = skills.Find(s => s.Component == index);
             if (skill != null)
@@ -56,8 +90,6 @@ public class CombatPetUI : ComponentBase
             {
                 item.SetLock(limits[i]);
             }
-            UIEventListener.Get(item.addIcon).onClick = OnEmptySlotClick;
-            UIEventListener.Get(item.skillIcon.gameObject).onClick = OnSkillSlotClick;
         }
     }
 

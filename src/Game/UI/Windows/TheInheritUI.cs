@@ -5,13 +5,15 @@ using UnityEngine;
 // Window class registered by UIManager; its own logic is not part of this hotfix.
 // It makes one TheInheritChapterItem per Tab_TheInherit row (from its child TheInheritChapterItem, in its child ChapterGrid);
 // a chapter's click makes a TheInheritMissionItem per achievement of the chapter (from its child TheInheritMissionItem, in
-// its child MissionGrid). Chapters past the current one, the first whose achievements are not all drawn (else the last), are locked.
+// its child MissionGrid), whose claim states follow the server's answers while the window is enabled. Chapters past the
+// current one, the first whose achievements are not all drawn (else the last), are locked.
 public class TheInheritUI : ComponentBase
 {
     private Transform m_MissionGrid;
     private GameObject m_MissionItem;
     private readonly List<TheInheritMissionItem> m_MissionItems = new List<TheInheritMissionItem>();
     private int m_CurChapter;
+    private Tab_TheInherit m_ShownChapter;
 
     /// <summary>The achievement's data from the player's pool, null when the server has sent none.</summary>
     public static Shark.SMDAchievementUnitData GetTheInheritAchievement(int nAchievementId)
@@ -40,10 +42,35 @@ public class TheInheritUI : ComponentBase
         {
             new TheInheritChapterItem(UITool.GetOrCreateGo(i, chapterGrid, chapterItem)).Init(i, m_CurChapter, chapters[i], OnChapterClick);
         }
+        OnEnable();
+    }
+
+    public override void OnEnable()
+    {
+        CEventManager.Instance.RegisterEvent(EEventType.Event_UpdateInheritMission, UpdateMissionState);
+    }
+
+    public override void OnDisable()
+    {
+        CEventManager.Instance.UnRegisterEvent(EEventType.Event_UpdateInheritMission, UpdateMissionState);
+    }
+
+    // an achievement answered by the server: the shown rows of an open chapter show its state (a locked row shows none)
+    private void UpdateMissionState()
+    {
+        if (m_ShownChapter == null || m_ShownChapter.Id > m_CurChapter)
+        {
+            return;
+        }
+        for (int i = 0; i < m_ShownChapter.AchievementIdList.Count; i++)
+        {
+            m_MissionItems[i].UpdateState();
+        }
     }
 
     private void OnChapterClick(Tab_TheInherit data)
     {
+        m_ShownChapter = data;
         List<int> ids = data.AchievementIdList;
         for (int i = 0; i < ids.Count; i++)
         {
