@@ -154,7 +154,7 @@ public class WarPetSkillLearnPanel : ComponentBase
         m_MiddleGrid.transform.parent.localPosition = new Vector3(-140.0f, m_LowGrid.transform.parent.localPosition.y - (int)Math.Ceiling(nNum / 4f) * 80.0f - 70.0f, 0);
         m_HighGrid.transform.parent.localPosition = new Vector3(-140.0f, m_MiddleGrid.transform.parent.localPosition.y - (int)Math.Ceiling(nNum1 / 4f) * 80.0f - 70.0f, 0);
         // 默认显示第一个
-        OnAddSkillIconClick(m_LowGrid.transform.GetChild(0).gameObject);
+        if (IndexLow + IndexMiddle + IndexHigh > 0) OnAddSkillIconClick((IndexLow > 0 ? m_LowGrid : IndexMiddle > 0 ? m_MiddleGrid : m_HighGrid).transform.GetChild(0).gameObject);
     }
 
     /// <summary>
