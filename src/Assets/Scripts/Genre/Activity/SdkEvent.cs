@@ -282,7 +282,7 @@ public class SdkEvent
         jsonData["dataType"] = "2";
         jsonData[PARAM_ROLE_ID] = roleId;
         jsonData[PARAM_ROLE_NAME] = roleName;
-        string createTime = GameManager.gameManager.PlayerDataPool.CreateTime.ToString();
+        string createTime = (string)jsonData[PARAM_CREATE_TIME];
         if (string.IsNullOrEmpty(createTime) || createTime == "0") createTime = ((long)(new System.DateTime(ServerTimeHelper.CurServerTime * 10000L).AddHours(-8) - new System.DateTime(1970, 1, 1)).TotalSeconds).ToString();
         jsonData[PARAM_CREATE_TIME] = createTime;
         jsonData[PARAM_LEVELUP_TIME] = GameManager.gameManager.PlayerDataPool.LevelUpTime.ToString();
