@@ -785,6 +785,7 @@ public class RankUILogic : ComponentBase
 		}
 		else
 		{
+			m_SelectRankType = currRT;
 			currRT.Selected = false;
 			currRT.DownArrow();
 			m_MainGrid.Reposition();
@@ -796,7 +797,7 @@ public class RankUILogic : ComponentBase
 					if (GameManager.gameManager.RankManager.CacheRankeBaseId != 0)
 					{
 						//初始化数据
-						Tab_RankBase testData = DataInstance<Tab_RankBase>.Instance.GetDataById(currRT.ChartTypeData.RankIDList[nIndex]);
+						Tab_RankBase testData = DataInstance<Tab_RankBase>.Instance.GetDataById(GameManager.gameManager.RankManager.CacheRankeBaseId);
 						if (testData != null)
 						{
 							GameManager.gameManager.RankManager.GetRankList(testData.ID); //类型id
