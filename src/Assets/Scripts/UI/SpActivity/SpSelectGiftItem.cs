@@ -106,6 +106,9 @@ public class SpSelectGiftItem : ComponentBase
         if (id == m_Data.ID)
         {
             m_cacheAwardIdList.Clear();
+            m_redSelectItemId = -1;
+            m_orangeSelectItemId = -1;
+            m_blueSelectItemId = -1;
             for (int j = 0; j < selectList.Count; j++)
             {
                 if (selectList[j] > 0)
