@@ -107,7 +107,7 @@ public class XingYuTuPanel : ComponentBase
         Touch[] touchArray = GameManager.gameManager.PhysicHelper.GetTouchs();
         if (touchArray.Length != 0)
         {
-            return touchArray[0].phase == TouchPhase.Ended;
+            return touchArray[0].phase == TouchPhase.Ended || touchArray[0].phase == TouchPhase.Canceled;
         }
         return false;
     }
@@ -329,7 +329,12 @@ public class XingYuTuPanel : ComponentBase
 
     private void OccupyStar(int starId)
     {
-        OccupyStarList.Add(starId);
+        SMDStarCraftStarUnit unit = GameManager.gameManager.XingYuRacingManager.StarData.Find(s => s.StarID == starId);
+        if (unit != null)
+        {
+            OccupyStarList.Add(starId);
+            OccupyStarDic[starId] = unit;
+        }
         SetStarUI();
     }
 
