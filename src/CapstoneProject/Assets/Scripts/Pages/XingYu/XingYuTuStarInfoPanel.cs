@@ -40,6 +40,8 @@ public class XingYuTuStarInfoPanel : ComponentBase
     {
         Dictionary<int, SMDStarCraftStarUnit> starDataDic = GameManager.gameManager.XingYuRacingManager.GetStarDataDic();
         Dictionary<int, SMDStarCraftStarStatus> cpNowAwardStarIdMap = GameManager.gameManager.XingYuRacingManager.GetStarCraftUserRewardDic();
+        starUnit = null;
+        StarCraftUserReward = null;
         if (starDataDic.ContainsKey(starId))
         {
             starUnit = starDataDic[starId];
