@@ -123,6 +123,7 @@ public class TipButCopySceneCountLogic : ComponentBase {
             }
             else
             {
+                m_BuyBtn.SetActive(true);
                 int nNeedMaxVIP = copySceneLimitData.VIPList.Count - 3;//玩家全额可购买VIP等级
                 int nNextCntIndex = 0;	// 下一级可购买VIP等级
                 if (nVipLvl != nNeedMaxVIP)
@@ -242,6 +243,7 @@ public class TipButCopySceneCountLogic : ComponentBase {
     void InitShenMoJiangYuBuyCountUI()
     {
         m_IsShenMoJiangYu = true;
+        m_CopySceneData = null;
         int nVipLvl = GameManager.gameManager.PlayerDataPool.VipLvl; //玩家VIP等级
 
         Tab_VIPLimit copySceneLimitData = DataInstance<Shark.Tab_VIPLimit>.Instance.GetDataById(32); // 策划配的FreeEmanationCountList;;可购买次数
@@ -282,6 +284,7 @@ public class TipButCopySceneCountLogic : ComponentBase {
             }
             else
             {
+                m_BuyBtn.SetActive(true);
                 int nNeedMaxVIP = copySceneLimitData.VIPList.Count - 3; // VIP最高等级
                 int nNextCntIndex = 0;	 // 下一级解锁的VIP
                 // 玩家未达最高VIP，提示下一等级VIP解锁所需次数
