@@ -61,6 +61,7 @@ namespace Games.Item
             {
                 if(null != value)
                 {
+                    ClearDict();
                     m_Items = value;
                     for (int i = 0; i < m_Items.Count; i++)
                     {
@@ -204,7 +205,9 @@ namespace Games.Item
             bool result = false;
             if (slot >= 0 && slot < m_Items.Count)
             {
+                RemveFromDict(m_Items[slot].ItemGuid);
                 m_Items[slot] = item;
+                AddToDic(item);
                 result = true;
             }
             return result;
