@@ -1466,7 +1466,7 @@ public partial class WingPanel : ComponentBase
                 m_nowWingShow = new FakeObject();
             }
 
-            if ((m_nowWingShow != null && m_nowWingShow.FakeObjectById == null ||
+            if (m_currentWingTableItem != null && (m_nowWingShow != null && m_nowWingShow.FakeObjectById == null ||
                m_nowWingShow.FakeObjectById.Id != m_currentWingTableItem.m_wtm.MenuFakeObjID))
             {
                 m_nowWingShow.initFakeObject(m_currentWingTableItem.m_wtm.MenuFakeObjID, GameManager.gameManager.ActiveScene.FakeObjTrans,
