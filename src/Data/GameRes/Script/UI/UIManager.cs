@@ -2160,6 +2160,7 @@ public class UIManager
             return;
         }
         string color = GetCardUIColorByQuality(quality);
+        color = color.Substring(color.IndexOf('['));
         SetLabelColor(label, color);
     }
 
