@@ -13,6 +13,8 @@ public class UnityInvoke : MonoBehaviour
     public Action ActOnApplicationQuit;
     public Action<bool> ActOnApplicationPause;
 
+    private bool quitInvoked;
+
     void Awake()
     {
         Instance = this;
@@ -46,6 +48,11 @@ public class UnityInvoke : MonoBehaviour
 
     void OnApplicationQuit()
     {
+        if (quitInvoked)
+        {
+            return;
+        }
+        quitInvoked = true;
         if (ActOnApplicationQuit != null)
         {
             ActOnApplicationQuit();
