@@ -28,6 +28,8 @@ public class MessageBoxLogic : ComponentBase
     private static MessageBoxLogic s_Instance;
 
     private AttributeList m_AttrList;
+    private string m_DefaultOKText;
+    private string m_DefaultCancelText;
 
     public static void OpenOKBox(string text, string strOK = null, OnOKClick okFun = null, NGUIText.Alignment alignment = NGUIText.Alignment.Center, string title = null)
     {
@@ -99,6 +101,8 @@ public class MessageBoxLogic : ComponentBase
         m_AttrList = GetAttrList();
         if (m_AttrList != null)
         {
+            m_DefaultOKText = m_AttrList.m_lstLabel[3].text;
+            m_DefaultCancelText = m_AttrList.m_lstLabel[4].text;
             m_AttrList.m_lstUIButton[0].onClick.Add(new EventDelegate(ClickOK));
             m_AttrList.m_lstUIButton[1].onClick.Add(new EventDelegate(ClickCancel));
         }
@@ -138,8 +142,8 @@ public class MessageBoxLogic : ComponentBase
         m_AttrList.m_lstLabel[0].text = box.Title;
         m_AttrList.m_lstLabel[1].text = box.Text;
         m_AttrList.m_lstLabel[2].text = box.Notice;
-        m_AttrList.m_lstLabel[3].text = box.OKText;
-        m_AttrList.m_lstLabel[4].text = box.CancelText;
+        m_AttrList.m_lstLabel[3].text = box.OKText ?? m_DefaultOKText;
+        m_AttrList.m_lstLabel[4].text = box.CancelText ?? m_DefaultCancelText;
         m_AttrList.m_lstUIButton[1].gameObject.SetActive(box.HasCancel);
     }
 
