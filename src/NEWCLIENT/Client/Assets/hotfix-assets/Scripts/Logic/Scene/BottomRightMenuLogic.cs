@@ -156,6 +156,15 @@ public class BottomRightMenuLogic : ComponentBase
                 return;
             }
             m_bIsOpen = false;
+            if (Singleton<ObjManager>.Instance.MainPlayer.IsFlying)
+            {
+                CEventManager.Instance.FireEvent(EEventType.Event_ShowFlyRoot);
+            }
+            else
+            {
+                m_SkillTp.PlayForward();
+                CEventManager.Instance.FireEvent(EEventType.Event_ControlMenuEffect_Blood, true);
+            }
             HideMenu();
         }
     }
