@@ -1642,7 +1642,20 @@ public class GameManager
                     vLastMinute = ((vMissionData % 10000) / 100),
                     vLastSecond = vMissionData % 100;
 
+                if (vTmpLastMonth == 2 && vTmpLastDay == 29)
+                {
+                    while (!DateTime.IsLeapYear(vCurYear))
+                    {
+                        vCurYear--;
+                    }
+                }
+
                 DateTime vLastDateTime = new DateTime(vCurYear, vTmpLastMonth, vTmpLastDay, vLastHour, vLastMinute, vLastSecond);
+
+                if (vLastDateTime > vNow)
+                {
+                    vLastDateTime = vLastDateTime.AddYears(-1);
+                }
 
                 TimeSpan vTickSpan = vNow.Subtract(vLastDateTime).Duration();
 
