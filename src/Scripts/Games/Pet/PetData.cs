@@ -100,6 +100,15 @@ namespace Games.Pet
 
         public void UdpateExpireData(int id, long expireTime)
         {
+            for (int i = 0; i < m_ExpireData.Count; ++i)
+            {
+                if (m_ExpireData[i].Id == id)
+                {
+                    m_ExpireData[i].ExpireTime = expireTime;
+                    return;
+                }
+            }
+
             SMDPetExpireData data = new SMDPetExpireData();
             data.Id = id;
             data.ExpireTime = expireTime;
