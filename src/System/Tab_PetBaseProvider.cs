@@ -285,7 +285,7 @@ namespace Shark
             m_HpMax = int.Parse(strLst[5]);
             m_PMAttack = int.Parse(strLst[6]);
             m_PMDefence = int.Parse(strLst[7]);
-            m_Speed = float.Parse(strLst[8]);
+            m_Speed = float.Parse(strLst[8], System.Globalization.CultureInfo.InvariantCulture);
             m_ItemID = int.Parse(strLst[9]);
             m_ItemOreID = int.Parse(strLst[10]);
             m_ItemOreCount = int.Parse(strLst[11]);
@@ -330,7 +330,7 @@ namespace Shark
             m_HpMax = int.Parse(strLst[5]);
             m_PMAttack = int.Parse(strLst[6]);
             m_PMDefence = int.Parse(strLst[7]);
-            m_Speed = float.Parse(strLst[8]);
+            m_Speed = float.Parse(strLst[8], System.Globalization.CultureInfo.InvariantCulture);
             m_ItemID = int.Parse(strLst[9]);
             m_ItemOreID = int.Parse(strLst[10]);
             m_ItemOreCount = int.Parse(strLst[11]);
