@@ -174,6 +174,7 @@ public class ConfirmPayLogic : ComponentBase
 
         if (minimapData == null)
         {
+            UIManager.CloseUI(428);
             return;
         }
 
