@@ -59,6 +59,10 @@ public class KaiFuBoardLogic : ComponentBase
     {
         if (!m_bStart && !string.IsNullOrEmpty(Singleton<HotfixCfgMgr>.Instance.GetOpenSvrTime()))
         {
+            if (openTime == -1 && long.TryParse("20" + Singleton<HotfixCfgMgr>.Instance.GetOpenSvrTime(), out long l))
+            {
+                openTime = l;
+            }
             UpdateEndTime();
         }
 
