@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 namespace Shark
 {
     public class Tab_WingBase : IDataUnit
@@ -370,8 +371,8 @@ namespace Shark
             m_Attribute2Value = Int32.Parse(dataRowArrayNoLazy[19]);
             m_WingPowerMax = Int32.Parse(dataRowArrayNoLazy[20]);
             m_WingPowerRecover = Int32.Parse(dataRowArrayNoLazy[21]);
-            m_FlySpeed = Single.Parse(dataRowArrayNoLazy[22]);
-            m_QuickenFlySpeed = Single.Parse(dataRowArrayNoLazy[23]);
+            m_FlySpeed = Single.Parse(dataRowArrayNoLazy[22], CultureInfo.InvariantCulture);
+            m_QuickenFlySpeed = Single.Parse(dataRowArrayNoLazy[23], CultureInfo.InvariantCulture);
             m_AdvancedExp = Int32.Parse(dataRowArrayNoLazy[24]);
             mIsInit = true;
         }
@@ -400,8 +401,8 @@ namespace Shark
             m_Attribute2Value = Int32.Parse(dataRowArray[19]);
             m_WingPowerMax = Int32.Parse(dataRowArray[20]);
             m_WingPowerRecover = Int32.Parse(dataRowArray[21]);
-            m_FlySpeed = Single.Parse(dataRowArray[22]);
-            m_QuickenFlySpeed = Single.Parse(dataRowArray[23]);
+            m_FlySpeed = Single.Parse(dataRowArray[22], CultureInfo.InvariantCulture);
+            m_QuickenFlySpeed = Single.Parse(dataRowArray[23], CultureInfo.InvariantCulture);
             m_AdvancedExp = Int32.Parse(dataRowArray[24]);
             mIsInit = true;
             dataRow = string.Empty;
