@@ -40,6 +40,7 @@ public class JieYuanCompoundPanel : ComponentBase
 
     private int m_BitNum = 1048575;
     private int m_CurId = -1;
+    private int m_CacheId = -1;
     private int m_TargetId = 0;
     private int m_MaterialNeedCount = 0;
     private List<long> m_MaterialUnits;
@@ -106,6 +107,7 @@ public class JieYuanCompoundPanel : ComponentBase
             if (cData != null && cData.Type / 100 == 9)
             {
                 m_CurId = j;
+                m_CacheId = j;
             }
         }
 
@@ -536,6 +538,23 @@ public class JieYuanCompoundPanel : ComponentBase
                 var go = parent.gameObject; 
                 OnComposeParentBtnClick(go);
                 JieYuanData.CurrentItemId = -1;
+            }
+        }
+
+        if (m_CacheId >= 0)
+        {
+            int shownId = m_CurId;
+            m_CurId = m_CacheId;
+            isFold = true;
+            m_LastClickGo = null;
+            InitLeftPanel();
+            if (!isFold)
+            {
+                m_CacheId = -1;
+            }
+            else
+            {
+                m_CurId = shownId;
             }
         }
     }
