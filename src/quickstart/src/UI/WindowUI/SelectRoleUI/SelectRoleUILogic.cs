@@ -453,7 +453,7 @@ public class SelectRoleUILogic : ComponentBase
     {
         if (ButtonLocked) return;
 
-        if (ObjAnima.AnimLogic.m_curAnimData != null && ObjAnima.AnimLogic.m_curAnimData.SoundID > 0)
+        if (ObjAnima != null && ObjAnima.AnimLogic != null && ObjAnima.AnimLogic.m_curAnimData != null && ObjAnima.AnimLogic.m_curAnimData.SoundID > 0)
         {
             ObjAnima.StopPreSound(ObjAnima.AnimLogic.m_curAnimData.SoundID);
         }
