@@ -20,7 +20,6 @@ public class GC_SyncWingDataHandler
         }
         else
         {
-            vWingData.Exp = ret.exp;
             if (ret.wingIdSpecified)
             {
                 vWingData.WingId = ret.wingId;

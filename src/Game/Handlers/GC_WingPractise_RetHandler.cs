@@ -20,7 +20,6 @@ public class GC_WingPractise_RetHandler
         {
             return;
         }
-        vWingData.Exp = ret.exp;
         vWingData.Pratise(SyncCode.Update, (eWingBigLevel)ret.wingBigLevel, (eWingSmallLevel)ret.wingSmallLevel, ret.exp, ret.addExp);
     }
 }

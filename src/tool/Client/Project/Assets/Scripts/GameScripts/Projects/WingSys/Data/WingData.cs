@@ -116,6 +116,7 @@ public class WingData
 
         WingBigLevel = bigLevel;
         WingSmallLevel = smallLevel;
+        Exp = exp;
 
         if (nType != SyncCode.InitPlayerData)
         {
