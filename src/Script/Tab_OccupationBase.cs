@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace Shark
 {
@@ -48,7 +49,7 @@ namespace Shark
             m_DefaultModel = int.Parse(content[10]);
             m_FemaleModel = int.Parse(content[11]);
             m_DefaultWeapon = int.Parse(content[12]);
-            m_HghtAdjstNmbrd = float.Parse(content[13]);
+            m_HghtAdjstNmbrd = float.Parse(content[13], CultureInfo.InvariantCulture);
             mIsInit = true;
         }
 
@@ -72,7 +73,7 @@ namespace Shark
             m_DefaultModel = int.Parse(content[10]);
             m_FemaleModel = int.Parse(content[11]);
             m_DefaultWeapon = int.Parse(content[12]);
-            m_HghtAdjstNmbrd = float.Parse(content[13]);
+            m_HghtAdjstNmbrd = float.Parse(content[13], CultureInfo.InvariantCulture);
             mIsInit = true;
             dataRow = string.Empty;
         }

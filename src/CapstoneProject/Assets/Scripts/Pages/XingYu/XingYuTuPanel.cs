@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Shark;
+using System.Globalization;
 
 public class XingYuTuPanel : ComponentBase
 {
@@ -253,8 +254,8 @@ public class XingYuTuPanel : ComponentBase
             float y = 0;
             if (pos.Length == 2)
             {
-                x = float.Parse(pos[0]);
-                y = float.Parse(pos[1]);
+                x = float.Parse(pos[0], CultureInfo.InvariantCulture);
+                y = float.Parse(pos[1], CultureInfo.InvariantCulture);
             }
             obj.transform.localPosition = new Vector3(x, y, 0);
             obj.name = _tab_StarCraftMap.ID.ToString();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 namespace Shark
 {
     public class Tab_WishBase : IDataUnit
@@ -121,7 +122,7 @@ namespace Shark
             m_ConsumMoneyList.Add(Int32.Parse(dataRowArrayNoLazy[10]));
             m_AwardMoney = Int32.Parse(dataRowArrayNoLazy[11]);
             m_GratisCount = Int32.Parse(dataRowArrayNoLazy[12]);
-            m_Addition = Single.Parse(dataRowArrayNoLazy[13]);
+            m_Addition = Single.Parse(dataRowArrayNoLazy[13], CultureInfo.InvariantCulture);
             m_AdditionCount = Int32.Parse(dataRowArrayNoLazy[14]);
             mIsInit = true;
         }
@@ -141,7 +142,7 @@ namespace Shark
             m_ConsumMoneyList.Add(Int32.Parse(dataRowArray[10]));
             m_AwardMoney = Int32.Parse(dataRowArray[11]);
             m_GratisCount = Int32.Parse(dataRowArray[12]);
-            m_Addition = Single.Parse(dataRowArray[13]);
+            m_Addition = Single.Parse(dataRowArray[13], CultureInfo.InvariantCulture);
             m_AdditionCount = Int32.Parse(dataRowArray[14]);
             mIsInit = true;
             dataRow = string.Empty;

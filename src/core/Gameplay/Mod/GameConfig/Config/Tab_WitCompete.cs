@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 namespace Shark
 {
     public class Tab_WitCompete : IDataUnit
@@ -116,7 +117,7 @@ namespace Shark
             m_AnswerList.Add(Int32.Parse(dataRowArrayNoLazy[5]));
             m_CorrectANswer = Int32.Parse(dataRowArrayNoLazy[6]);
             m_Money = Int32.Parse(dataRowArrayNoLazy[7]);
-            m_Coefficient = Single.Parse(dataRowArrayNoLazy[8]);
+            m_Coefficient = Single.Parse(dataRowArrayNoLazy[8], CultureInfo.InvariantCulture);
             mIsInit = true;
         }
 
@@ -130,7 +131,7 @@ namespace Shark
             m_AnswerList.Add(Int32.Parse(dataRowArray[5]));
             m_CorrectANswer = Int32.Parse(dataRowArray[6]);
             m_Money = Int32.Parse(dataRowArray[7]);
-            m_Coefficient = Single.Parse(dataRowArray[8]);
+            m_Coefficient = Single.Parse(dataRowArray[8], CultureInfo.InvariantCulture);
             mIsInit = true;
             dataRow = string.Empty;
         }
