@@ -151,6 +151,23 @@ public class HudAndRoleTests
     }
 
     [Fact]
+    public void BackFromTheRoleCreationOfAnAccountWithNoRoleGoesToLogin()
+    {
+        AttributeList attr = SelectRole("");
+        try
+        {
+            UIManager.CloseUI(UIInfo.LoginUI);
+            FrameLoop.RunFrame();
+            TestGame.Click(attr.m_lstUIButton[(int)Attribute.CREADEROLE_BTN]);
+            Assert.True(TestGame.RunUntil(() => PlayerScene.IsShown("LoginUI")));
+        }
+        finally
+        {
+            TestGame.Reconnect();
+        }
+    }
+
+    [Fact]
     public void BannedRoleIsRefusedAndBackDisconnectsToLogin()
     {
         AttributeList attr = SelectRole("{\"CharGuid\":77,\"CharName\":\"Bad\",\"CharLvl\":9,\"BanTime\":9000000000000000}");

@@ -138,6 +138,9 @@ public class PetAndInheritTests
         Assert.Equal("Purchases left: [FF5D6B]0[FBFFFF]/1 times", ui.m_lstGameObj[5].GetComponent<UILabel>().text);
         TestGame.Click(ui.m_lstUIButton[0]);
         Assert.Null(TestGame.Next("CG_BuyCopySceneCout_Ask"));
+        CEventManager.Instance.FireEvent(EEventType.Event_InitShenMoJiangYuBuyCountUI); // the same window, now for the boss tiredness
+        TestGame.Click(ui.m_lstUIButton[0]);
+        Assert.Equal("{}", TestGame.Next("CG_ShenMoJiangYuBuyKillBossTire_Ask"));
         UIManager.CloseUI(228);
     }
 
@@ -161,6 +164,9 @@ public class PetAndInheritTests
         CEventManager.Instance.FireEvent(EEventType.Event_InitBuyCopySceneCountUI, DataInstance<Tab_CopySceneLimit>.Instance.GetDataById(2501));
         Assert.Equal("Unlocks at VIP1", ui.m_lstGameObj[0].GetComponent<UILabel>().text);
         Assert.False(ui.m_lstGameObj[10].activeSelf);
+        TestGame.Send("GC_SyncVipLevel {\"VipLevel\":2}"); // the same window, shown again for a VIP: it can buy
+        CEventManager.Instance.FireEvent(EEventType.Event_InitBuyCopySceneCountUI, DataInstance<Tab_CopySceneLimit>.Instance.GetDataById(2501));
+        Assert.True(ui.m_lstGameObj[10].activeSelf);
         UIManager.CloseUI(228);
     }
 }

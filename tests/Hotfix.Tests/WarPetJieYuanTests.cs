@@ -74,6 +74,30 @@ public class WarPetJieYuanTests
     }
 
     [Fact]
+    public void SlotWithNoLowBookSelectsItsFirstBookNotTheLastListing()
+    {
+        TestGame.EnterGame();
+        TestGame.Send("GC_SyncWarPetData {\"Data\":{\"WarPetData\":[{\"Guid\":5,\"TabId\":1,\"Level\":20,\"WarPetSkillData\":[{\"Component\":1,\"SkillTabId\":201,\"Level\":1}]}],"
+            + "\"WarPetArrayData\":{\"warPetArrayLevel\":1,\"warPetArrayList\":[0]}},\"ShowWarPetGuid\":9}");
+        TestGame.Show<CombatPetUI>(3104);
+        try
+        {
+            AttributeList a = Sub<WarPetSkillLearnPanel>("WarPetSkillLearnPanel").GetAttrList();
+            TestGame.Click(Sub<WarPetSkillItem>("SkillGrid/WarPetSkillItem").addIcon.transform);
+            Assert.Equal("Fierce Bite  Lv.1", a.m_lstLabel[0].text);
+            TestGame.Click(Sub<WarPetSkillItem>("SkillGrid/WarPetSkillItem2").addIcon.transform); // its only book is a high one
+            Assert.Equal("Swift Wind  Lv.1", a.m_lstLabel[0].text);
+            TestGame.Drain();
+            TestGame.Click(a.m_lstUIButton[0]);
+            Assert.Equal("{\"Guid\":5,\"SkillId\":202,\"Component\":2}", TestGame.Next("CG_WarPetSkillLevelUp"));
+        }
+        finally
+        {
+            UIManager.CloseUI(3104);
+        }
+    }
+
+    [Fact]
     public void ForgettingWithYuanBaoNeeds200()
     {
         Pets();

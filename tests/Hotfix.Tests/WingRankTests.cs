@@ -43,8 +43,9 @@ public class WingRankTests
         {
             TestGame.Click(attr.m_lstUIButton[3]);
             Assert.Equal("{\"type\":1}", TestGame.Next("CG_WingPractise_Ask"));
-            TestGame.Send("GC_WingPractise_Ret {\"type\":1,\"result\":0,\"wingBigLevel\":0,\"wingSmallLevel\":3}");
+            TestGame.Send("GC_WingPractise_Ret {\"type\":1,\"result\":0,\"wingBigLevel\":0,\"wingSmallLevel\":3,\"exp\":40}");
             Assert.Equal(eWingSmallLevel.THIRD, Wing.WingSmallLevel);
+            Assert.Equal(40, Wing.Exp);
             Assert.Equal("The wing gained a star.", Tip);
 
             TestGame.Send("GC_WingPractise_Ret {\"type\":1,\"result\":0,\"wingBigLevel\":0,\"wingSmallLevel\":5}");
