@@ -22,8 +22,8 @@ namespace Shark
         public int FemaleModel { get{ if (!mIsInit) {Init();} return m_FemaleModel;} set { m_FemaleModel = value; } }
         private int m_DefaultWeapon;
         public int DefaultWeapon { get{ if (!mIsInit) {Init();} return m_DefaultWeapon;} set { m_DefaultWeapon = value; } }
-        private float m_HghtAdjstNmbrd;
-        public float HghtAdjstNmbrd { get{ if (!mIsInit) {Init();} return m_HghtAdjstNmbrd;} set { m_HghtAdjstNmbrd = value; } }
+        private float m_HeightAdjustNumbered;
+        public float HeightAdjustNumbered { get{ if (!mIsInit) {Init();} return m_HeightAdjustNumbered;} set { m_HeightAdjustNumbered = value; } }
         private string dataRow = string.Empty;
         private bool mIsInit = false;
 
@@ -49,7 +49,7 @@ namespace Shark
             m_DefaultModel = int.Parse(content[10]);
             m_FemaleModel = int.Parse(content[11]);
             m_DefaultWeapon = int.Parse(content[12]);
-            m_HghtAdjstNmbrd = float.Parse(content[13], CultureInfo.InvariantCulture);
+            m_HeightAdjustNumbered = float.Parse(content[13], CultureInfo.InvariantCulture);
             mIsInit = true;
         }
 
@@ -73,7 +73,7 @@ namespace Shark
             m_DefaultModel = int.Parse(content[10]);
             m_FemaleModel = int.Parse(content[11]);
             m_DefaultWeapon = int.Parse(content[12]);
-            m_HghtAdjstNmbrd = float.Parse(content[13], CultureInfo.InvariantCulture);
+            m_HeightAdjustNumbered = float.Parse(content[13], CultureInfo.InvariantCulture);
             mIsInit = true;
             dataRow = string.Empty;
         }

@@ -311,12 +311,12 @@ public class PetShengLingUILogic : ComponentBase
     public void OnShow()
     {
         int intoParentUI = UIManager.GetCacheUIInfo();
-        int tttt = intoParentUI / 10000;
+        int jumpIndex = intoParentUI / 10000;
         int jumpType = (intoParentUI / 100) % 100;
 
         if (jumpType > 0)
         {
-            JumpPanel(jumpType, tttt);
+            JumpPanel(jumpType, jumpIndex);
         }
         else
         {
