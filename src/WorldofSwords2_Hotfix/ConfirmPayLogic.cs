@@ -154,7 +154,7 @@ public class ConfirmPayLogic : ComponentBase
     private void SetOKLabelTxt()
     {
         string btnLabel = StrDictionary.GetClientDictionaryString_WithNameSex(1668000);
-        m_OKLabel.text=m_OKLabel.text = string.Format("{0}({1})", btnLabel, (int)CountDown);
+        m_OKLabel.text = string.Format("{0}({1})", btnLabel, (int)CountDown);
     }
 
     public void OnMessageBoxOptionClick()
@@ -206,7 +206,6 @@ public class ConfirmPayLogic : ComponentBase
     public void CancelBtnOnClick()
     {
         GameManager.gameManager.SoundManager.PlaySoundEffect(22021, 1f);
-        PlayerPreferenceData.AutoCombatWhenAFK = !m_OptionEnable;
         PlayerPreferenceData.AutoCombatWhenAFK = !m_OptionEnable;
         UIManager.CloseUI(428);
     }

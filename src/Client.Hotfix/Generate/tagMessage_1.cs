@@ -25,7 +25,7 @@ namespace Shark
         }
         public bool TypeSpecified
         {
-            get { var temp = Type; return TypeHasVal; }
+            get { return TypeHasVal; }
         }
         [global::ProtoBuf.ProtoMember(2, IsRequired = false)]
         public int ItemId
@@ -39,7 +39,7 @@ namespace Shark
         }
         public bool ItemIdSpecified
         {
-            get { var temp = ItemId; return ItemIdHasVal; }
+            get { return ItemIdHasVal; }
         }
         [global::ProtoBuf.ProtoMember(3, IsRequired = false)]
         public long BindMoney
@@ -53,7 +53,7 @@ namespace Shark
         }
         public bool BindMoneySpecified
         {
-            get { var temp = BindMoney; return BindMoneyHasVal; }
+            get { return BindMoneyHasVal; }
         }
     }
 
@@ -75,7 +75,7 @@ namespace Shark
         }
         public bool MissionIdSpecified
         {
-            get { var temp = MissionId; return MissionIdHasVal; }
+            get { return MissionIdHasVal; }
         }
     }
 
@@ -99,7 +99,7 @@ namespace Shark
         }
         public bool IdSpecified
         {
-            get { var temp = Id; return IdHasVal; }
+            get { return IdHasVal; }
         }
         [global::ProtoBuf.ProtoMember(2, IsRequired = true)]
         public int Group
@@ -113,7 +113,7 @@ namespace Shark
         }
         public bool GroupSpecified
         {
-            get { var temp = Group; return GroupHasVal; }
+            get { return GroupHasVal; }
         }
     }
 
@@ -137,7 +137,7 @@ namespace Shark
         }
         public bool IdSpecified
         {
-            get { var temp = Id; return IdHasVal; }
+            get { return IdHasVal; }
         }
         [global::ProtoBuf.ProtoMember(2, IsRequired = true)]
         public int Group
@@ -151,7 +151,7 @@ namespace Shark
         }
         public bool GroupSpecified
         {
-            get { var temp = Group; return GroupHasVal; }
+            get { return GroupHasVal; }
         }
         [global::ProtoBuf.ProtoMember(3, TypeName = @"Shark.SMDRankUnit")]
         public List<SMDRankUnit> RankList = new List<SMDRankUnit>();
@@ -175,7 +175,7 @@ namespace Shark
         }
         public bool SceneBuffIdSpecified
         {
-            get { var temp = SceneBuffId; return SceneBuffIdHasVal; }
+            get { return SceneBuffIdHasVal; }
         }
     }
 
@@ -201,7 +201,7 @@ namespace Shark
         }
         public bool ProcessIdSpecified
         {
-            get { var temp = ProcessId; return ProcessIdHasVal; }
+            get { return ProcessIdHasVal; }
         }
         [global::ProtoBuf.ProtoMember(2, IsRequired = true)]
         public int TotalNum
@@ -215,7 +215,7 @@ namespace Shark
         }
         public bool TotalNumSpecified
         {
-            get { var temp = TotalNum; return TotalNumHasVal; }
+            get { return TotalNumHasVal; }
         }
         [global::ProtoBuf.ProtoMember(3, IsRequired = true)]
         public int CurNum
@@ -229,7 +229,7 @@ namespace Shark
         }
         public bool CurNumSpecified
         {
-            get { var temp = CurNum; return CurNumHasVal; }
+            get { return CurNumHasVal; }
         }
     }
 
@@ -251,7 +251,7 @@ namespace Shark
         }
         public bool IdSpecified
         {
-            get { var temp = Id; return IdHasVal; }
+            get { return IdHasVal; }
         }
     }
 
@@ -275,7 +275,7 @@ namespace Shark
         }
         public bool MissionIdSpecified
         {
-            get { var temp = MissionId; return MissionIdHasVal; }
+            get { return MissionIdHasVal; }
         }
         [global::ProtoBuf.ProtoMember(2, IsRequired = true)]
         public int AnswerId
@@ -289,7 +289,7 @@ namespace Shark
         }
         public bool AnswerIdSpecified
         {
-            get { var temp = AnswerId; return AnswerIdHasVal; }
+            get { return AnswerIdHasVal; }
         }
     }
 
@@ -313,7 +313,7 @@ namespace Shark
         }
         public bool MissionRoundConfigIdSpecified
         {
-            get { var temp = MissionRoundConfigId; return MissionRoundConfigIdHasVal; }
+            get { return MissionRoundConfigIdHasVal; }
         }
         [global::ProtoBuf.ProtoMember(2, IsRequired = true)]
         public int MissionId
@@ -327,7 +327,7 @@ namespace Shark
         }
         public bool MissionIdSpecified
         {
-            get { var temp = MissionId; return MissionIdHasVal; }
+            get { return MissionIdHasVal; }
         }
     }
 
@@ -349,7 +349,7 @@ namespace Shark
         }
         public bool MissionRoundConfigIdSpecified
         {
-            get { var temp = MissionRoundConfigId; return MissionRoundConfigIdHasVal; }
+            get { return MissionRoundConfigIdHasVal; }
         }
     }
 
@@ -375,7 +375,7 @@ namespace Shark
         }
         public bool nIdStringSpecified
         {
-            get { var temp = nIdString; return nIdStringHasVal; }
+            get { return nIdStringHasVal; }
         }
         [global::ProtoBuf.ProtoMember(2, IsRequired = true)]
         public int ChannelId
@@ -389,7 +389,7 @@ namespace Shark
         }
         public bool ChannelIdSpecified
         {
-            get { var temp = ChannelId; return ChannelIdHasVal; }
+            get { return ChannelIdHasVal; }
         }
         [global::ProtoBuf.ProtoMember(3, IsRequired = false)]
         public string UserName
@@ -425,7 +425,7 @@ namespace Shark
         }
         public bool SceneTeleporterIdSpecified
         {
-            get { var temp = SceneTeleporterId; return SceneTeleporterIdHasVal; }
+            get { return SceneTeleporterIdHasVal; }
         }
     }
 
@@ -471,7 +471,7 @@ namespace Shark
         }
         public bool nParam1Specified
         {
-            get { var temp = nParam1; return nParam1HasVal; }
+            get { return nParam1HasVal; }
         }
         [global::ProtoBuf.ProtoMember(2, IsRequired = false)]
         public int nParam2
@@ -485,7 +485,7 @@ namespace Shark
         }
         public bool nParam2Specified
         {
-            get { var temp = nParam2; return nParam2HasVal; }
+            get { return nParam2HasVal; }
         }
         [global::ProtoBuf.ProtoMember(3, IsRequired = false)]
         public int nParam3
@@ -499,7 +499,7 @@ namespace Shark
         }
         public bool nParam3Specified
         {
-            get { var temp = nParam3; return nParam3HasVal; }
+            get { return nParam3HasVal; }
         }
         [global::ProtoBuf.ProtoMember(4, IsRequired = false)]
         public int nParam4
@@ -513,7 +513,7 @@ namespace Shark
         }
         public bool nParam4Specified
         {
-            get { var temp = nParam4; return nParam4HasVal; }
+            get { return nParam4HasVal; }
         }
         [global::ProtoBuf.ProtoMember(5, IsRequired = false)]
         public int nParam5
@@ -527,7 +527,7 @@ namespace Shark
         }
         public bool nParam5Specified
         {
-            get { var temp = nParam5; return nParam5HasVal; }
+            get { return nParam5HasVal; }
         }
         [global::ProtoBuf.ProtoMember(6, IsRequired = false)]
         public int nParam6
@@ -541,7 +541,7 @@ namespace Shark
         }
         public bool nParam6Specified
         {
-            get { var temp = nParam6; return nParam6HasVal; }
+            get { return nParam6HasVal; }
         }
         [global::ProtoBuf.ProtoMember(7, IsRequired = false)]
         public int nParam7
@@ -555,7 +555,7 @@ namespace Shark
         }
         public bool nParam7Specified
         {
-            get { var temp = nParam7; return nParam7HasVal; }
+            get { return nParam7HasVal; }
         }
         [global::ProtoBuf.ProtoMember(8, IsRequired = false)]
         public int nParam8
@@ -569,7 +569,7 @@ namespace Shark
         }
         public bool nParam8Specified
         {
-            get { var temp = nParam8; return nParam8HasVal; }
+            get { return nParam8HasVal; }
         }
         [global::ProtoBuf.ProtoMember(9, IsRequired = false)]
         public int nParam9
@@ -583,7 +583,7 @@ namespace Shark
         }
         public bool nParam9Specified
         {
-            get { var temp = nParam9; return nParam9HasVal; }
+            get { return nParam9HasVal; }
         }
         [global::ProtoBuf.ProtoMember(10, IsRequired = false)]
         public int nParam10
@@ -597,7 +597,7 @@ namespace Shark
         }
         public bool nParam10Specified
         {
-            get { var temp = nParam10; return nParam10HasVal; }
+            get { return nParam10HasVal; }
         }
         [global::ProtoBuf.ProtoMember(11, IsRequired = false)]
         public int strParam1
@@ -611,7 +611,7 @@ namespace Shark
         }
         public bool strParam1Specified
         {
-            get { var temp = strParam1; return strParam1HasVal; }
+            get { return strParam1HasVal; }
         }
         [global::ProtoBuf.ProtoMember(12, IsRequired = false)]
         public int strParam2
@@ -625,7 +625,7 @@ namespace Shark
         }
         public bool strParam2Specified
         {
-            get { var temp = strParam2; return strParam2HasVal; }
+            get { return strParam2HasVal; }
         }
         [global::ProtoBuf.ProtoMember(13, IsRequired = false)]
         public int strParam3
@@ -639,7 +639,7 @@ namespace Shark
         }
         public bool strParam3Specified
         {
-            get { var temp = strParam3; return strParam3HasVal; }
+            get { return strParam3HasVal; }
         }
     }
 
@@ -661,7 +661,7 @@ namespace Shark
         }
         public bool TypeSpecified
         {
-            get { var temp = Type; return TypeHasVal; }
+            get { return TypeHasVal; }
         }
     }
 
@@ -683,7 +683,7 @@ namespace Shark
         }
         public bool nGuideIdSpecified
         {
-            get { var temp = nGuideId; return nGuideIdHasVal; }
+            get { return nGuideIdHasVal; }
         }
     }
 
@@ -705,7 +705,7 @@ namespace Shark
         }
         public bool TypeSpecified
         {
-            get { var temp = Type; return TypeHasVal; }
+            get { return TypeHasVal; }
         }
     }
 
@@ -727,7 +727,7 @@ namespace Shark
         }
         public bool TeamIdSpecified
         {
-            get { var temp = TeamId; return TeamIdHasVal; }
+            get { return TeamIdHasVal; }
         }
     }
 
@@ -749,7 +749,7 @@ namespace Shark
         }
         public bool LeaderGuidSpecified
         {
-            get { var temp = LeaderGuid; return LeaderGuidHasVal; }
+            get { return LeaderGuidHasVal; }
         }
         [global::ProtoBuf.ProtoMember(2, TypeName = @"Shark.TeamMemberInfo")]
         public List<TeamMemberInfo> TeamMemDataList = new List<TeamMemberInfo>();
@@ -777,7 +777,7 @@ namespace Shark
         }
         public bool TypeSpecified
         {
-            get { var temp = Type; return TypeHasVal; }
+            get { return TypeHasVal; }
         }
         [global::ProtoBuf.ProtoMember(2, IsRequired = true)]
         public int nParam1
@@ -791,7 +791,7 @@ namespace Shark
         }
         public bool nParam1Specified
         {
-            get { var temp = nParam1; return nParam1HasVal; }
+            get { return nParam1HasVal; }
         }
         [global::ProtoBuf.ProtoMember(3, IsRequired = false)]
         public int nParam2
@@ -805,7 +805,7 @@ namespace Shark
         }
         public bool nParam2Specified
         {
-            get { var temp = nParam2; return nParam2HasVal; }
+            get { return nParam2HasVal; }
         }
     }
 
@@ -833,7 +833,7 @@ namespace Shark
         }
         public bool TypeSpecified
         {
-            get { var temp = Type; return TypeHasVal; }
+            get { return TypeHasVal; }
         }
         [global::ProtoBuf.ProtoMember(2, IsRequired = true)]
         public int nParam1
@@ -847,7 +847,7 @@ namespace Shark
         }
         public bool nParam1Specified
         {
-            get { var temp = nParam1; return nParam1HasVal; }
+            get { return nParam1HasVal; }
         }
         [global::ProtoBuf.ProtoMember(3, IsRequired = false)]
         public int nParam2
@@ -861,7 +861,7 @@ namespace Shark
         }
         public bool nParam2Specified
         {
-            get { var temp = nParam2; return nParam2HasVal; }
+            get { return nParam2HasVal; }
         }
         [global::ProtoBuf.ProtoMember(4, IsRequired = false)]
         public int nParam3
@@ -875,7 +875,7 @@ namespace Shark
         }
         public bool nParam3Specified
         {
-            get { var temp = nParam3; return nParam3HasVal; }
+            get { return nParam3HasVal; }
         }
     }
 
@@ -905,7 +905,7 @@ namespace Shark
         }
         public bool LevelSpecified
         {
-            get { var temp = Level; return LevelHasVal; }
+            get { return LevelHasVal; }
         }
         [global::ProtoBuf.ProtoMember(2, IsRequired = true)]
         public int Exp
@@ -919,7 +919,7 @@ namespace Shark
         }
         public bool ExpSpecified
         {
-            get { var temp = Exp; return ExpHasVal; }
+            get { return ExpHasVal; }
         }
     }
 
@@ -941,7 +941,7 @@ namespace Shark
         }
         public bool IdSpecified
         {
-            get { var temp = Id; return IdHasVal; }
+            get { return IdHasVal; }
         }
     }
 
@@ -963,7 +963,7 @@ namespace Shark
         }
         public bool IdSpecified
         {
-            get { var temp = Id; return IdHasVal; }
+            get { return IdHasVal; }
         }
     }
 
@@ -999,7 +999,7 @@ namespace Shark
         }
         public bool PkModelIdSpecified
         {
-            get { var temp = PkModelId; return PkModelIdHasVal; }
+            get { return PkModelIdHasVal; }
         }
         [global::ProtoBuf.ProtoMember(2, IsRequired = false)]
         public bool IsNoTips
@@ -1013,7 +1013,7 @@ namespace Shark
         }
         public bool IsNoTipsSpecified
         {
-            get { var temp = IsNoTips; return IsNoTipsHasVal; }
+            get { return IsNoTipsHasVal; }
         }
     }
 
@@ -1039,7 +1039,7 @@ namespace Shark
         }
         public bool ResultSpecified
         {
-            get { var temp = Result; return ResultHasVal; }
+            get { return ResultHasVal; }
         }
         [global::ProtoBuf.ProtoMember(2, IsRequired = true)]
         public int PkModelId
@@ -1053,7 +1053,7 @@ namespace Shark
         }
         public bool PkModelIdSpecified
         {
-            get { var temp = PkModelId; return PkModelIdHasVal; }
+            get { return PkModelIdHasVal; }
         }
         [global::ProtoBuf.ProtoMember(3, IsRequired = false)]
         public bool IsNoTips
@@ -1067,7 +1067,7 @@ namespace Shark
         }
         public bool IsNoTipsSpecified
         {
-            get { var temp = IsNoTips; return IsNoTipsHasVal; }
+            get { return IsNoTipsHasVal; }
         }
     }
 }
