@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-/// <summary>Fires onPress when its object is pressed, then again every RepeatInterval while it stays pressed past RepeatDelay.</summary>
+/// <summary>Fires onPress every RepeatInterval while its object stays pressed past RepeatDelay; a short tap is left to the object's click.</summary>
 public class RepeatPressEventTrigger : ComponentBase
 {
     public class PressEvent
