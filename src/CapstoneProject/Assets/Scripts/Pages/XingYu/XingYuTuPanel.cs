@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Shark;
+using System.Globalization;
 
 public class XingYuTuPanel : ComponentBase
 {
@@ -107,7 +108,7 @@ public class XingYuTuPanel : ComponentBase
         Touch[] touchArray = GameManager.gameManager.PhysicHelper.GetTouchs();
         if (touchArray.Length != 0)
         {
-            return touchArray[0].phase == TouchPhase.Ended;
+            return touchArray[0].phase == TouchPhase.Ended || touchArray[0].phase == TouchPhase.Canceled;
         }
         return false;
     }
@@ -253,8 +254,8 @@ public class XingYuTuPanel : ComponentBase
             float y = 0;
             if (pos.Length == 2)
             {
-                x = float.Parse(pos[0]);
-                y = float.Parse(pos[1]);
+                x = float.Parse(pos[0], CultureInfo.InvariantCulture);
+                y = float.Parse(pos[1], CultureInfo.InvariantCulture);
             }
             obj.transform.localPosition = new Vector3(x, y, 0);
             obj.name = _tab_StarCraftMap.ID.ToString();
@@ -329,7 +330,12 @@ public class XingYuTuPanel : ComponentBase
 
     private void OccupyStar(int starId)
     {
-        OccupyStarList.Add(starId);
+        SMDStarCraftStarUnit unit = GameManager.gameManager.XingYuRacingManager.StarData.Find(s => s.StarID == starId);
+        if (unit != null)
+        {
+            OccupyStarList.Add(starId);
+            OccupyStarDic[starId] = unit;
+        }
         SetStarUI();
     }
 
