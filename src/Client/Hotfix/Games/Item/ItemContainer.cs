@@ -403,7 +403,7 @@ namespace Games.Item
                 {
                     int tJie = (m_Items[i].ItemId % 1000) / 10;
                     int tQuality = m_Items[i].ItemId % 10;
-                    int tLv = m_Items[i].ItemId % 1000 / 1000;
+                    int tLv = m_Items[i].ItemId % 100000 / 1000;
                     int tPos = tLv == 8 ? 8 : tLv == 9 ? 9 : tLv == 10 ? 10 : tLv == 2 ? 2 : 0;
                     if (tPos != 8 && tPos != 9 && tPos != 10 && tPos != 2 && tJie == nJieLvl && nQuality == tQuality)
                     {
