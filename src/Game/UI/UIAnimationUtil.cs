@@ -41,8 +41,8 @@ public static class UIAnimationUtil
         {
             tween.AddOnFinished(onFinished);
         }
-        tween.ResetToBeginning();
         tween.Play(!bIsClose);
+        tween.ResetToBeginning();
     }
 
     public static void AddPopUIAnimation(EUIAnimationType eType, GameObject go, bool bIsClose = false, EventDelegate.Callback onFinished = null)
